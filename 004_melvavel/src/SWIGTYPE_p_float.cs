@@ -1,0 +1,34 @@
+/*
+ * Carries an opaque native float pointer between ECSModelPINVOKE calls without owning it; with no
+ * Dispose or finalizer, nothing here frees it.
+ */
+namespace melvavel {
+
+    using System;
+    using System.Runtime.InteropServices;
+
+    public class SWIGTYPE_p_float {
+        private HandleRef swigCPtr;
+
+        /// <summary>
+        /// futureUse is ignored.
+        /// </summary>
+        internal SWIGTYPE_p_float(IntPtr cPtr, bool futureUse) {
+            swigCPtr = new HandleRef(this, cPtr);
+        }
+
+        protected SWIGTYPE_p_float() {
+            swigCPtr = new HandleRef(null, IntPtr.Zero);
+        }
+
+        internal static HandleRef getCPtr(SWIGTYPE_p_float obj) {
+            return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+        }
+
+        internal static HandleRef swigRelease(SWIGTYPE_p_float obj) {
+            return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+        }
+
+    }
+
+}
