@@ -1,0 +1,9 @@
+/*
+ * Native enum of the melvavel library; values travel as int across the native boundary.
+ */
+namespace melvavel {
+
+public enum LoadDataType {
+}
+
+}
