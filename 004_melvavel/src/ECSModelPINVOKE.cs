@@ -6300,6 +6300,33 @@ partial class ECSModelPINVOKE {
 
   [DllImport("ECSModel_CSharp", EntryPoint="CSharp_new_Viewport__SWIG_1")]
   public static extern IntPtr new_Viewport__SWIG_1();
+
+  [DllImport("ECSModel_CSharp", EntryPoint="CSharp_EcsResult_errorCode_get")]
+  public static extern int EcsResult_errorCode_get(HandleRef jarg1);
+
+  [DllImport("ECSModel_CSharp", EntryPoint="CSharp_EcsResult_isOK_get")]
+  public static extern bool EcsResult_isOK_get(HandleRef jarg1);
+
+  [DllImport("ECSModel_CSharp", EntryPoint="CSharp_EcsResult_receivedCount_get")]
+  public static extern int EcsResult_receivedCount_get(HandleRef jarg1);
+
+  [DllImport("ECSModel_CSharp", EntryPoint="CSharp_EcsResult_versionNum_get")]
+  public static extern int EcsResult_versionNum_get(HandleRef jarg1);
+
+  [DllImport("ECSModel_CSharp", EntryPoint="CSharp_Options_GetReceiveOption")]
+  public static extern IntPtr Options_GetReceiveOption(HandleRef jarg1);
+
+  [DllImport("ECSModel_CSharp", EntryPoint="CSharp_Options_SetAccessToken")]
+  public static extern void Options_SetAccessToken(HandleRef jarg1, string jarg2);
+
+  [DllImport("ECSModel_CSharp", EntryPoint="CSharp_Options_SetProductCode")]
+  public static extern void Options_SetProductCode(HandleRef jarg1, string jarg2);
+
+  [DllImport("ECSModel_CSharp", EntryPoint="CSharp_Options_SetReceiveOption")]
+  public static extern void Options_SetReceiveOption(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("ECSModel_CSharp", EntryPoint="CSharp_Options_SetRepoCode")]
+  public static extern void Options_SetRepoCode(HandleRef jarg1, string jarg2);
 }
 
 }

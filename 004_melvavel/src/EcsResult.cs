@@ -40,6 +40,38 @@ public class EcsResult : IDisposable {
       }
     }
   }
+
+  public bool isOK {
+    get {
+      bool ret = ECSModelPINVOKE.EcsResult_isOK_get(swigCPtr);
+      if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
+      return ret;
+    } 
+  }
+
+  public int errorCode {
+    get {
+      int ret = ECSModelPINVOKE.EcsResult_errorCode_get(swigCPtr);
+      if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
+      return ret;
+    } 
+  }
+
+  public int versionNum {
+    get {
+      int ret = ECSModelPINVOKE.EcsResult_versionNum_get(swigCPtr);
+      if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
+      return ret;
+    } 
+  }
+
+  public int receivedCount {
+    get {
+      int ret = ECSModelPINVOKE.EcsResult_receivedCount_get(swigCPtr);
+      if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
+      return ret;
+    } 
+  }
 }
 
 }

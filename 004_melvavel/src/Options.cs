@@ -40,6 +40,32 @@ public class Options : IDisposable {
       }
     }
   }
+
+  public void SetRepoCode(string value) {
+    ECSModelPINVOKE.Options_SetRepoCode(swigCPtr, value);
+    if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public void SetAccessToken(string value) {
+    ECSModelPINVOKE.Options_SetAccessToken(swigCPtr, value);
+    if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public void SetProductCode(string value) {
+    ECSModelPINVOKE.Options_SetProductCode(swigCPtr, value);
+    if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public ReceiveOption GetReceiveOption() {
+    ReceiveOption ret = new ReceiveOption(ECSModelPINVOKE.Options_GetReceiveOption(swigCPtr), true);
+    if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public void SetReceiveOption(ReceiveOption value) {
+    ECSModelPINVOKE.Options_SetReceiveOption(swigCPtr, ReceiveOption.getCPtr(value));
+    if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
+  }
 }
 
 }
