@@ -32,10 +32,20 @@ static H& O(void* p) { return *static_cast<H*>(p); }
 static void* wrap(const H& h) { return h ? new H(h) : nullptr; }
 static char* str(const std::string& v) { return strdup(v.c_str()); }
 static std::string arg(const char* v) { return v ? v : ""; }
-static H part(void* p, const char* name) {
-  H& slot = O(p)->parts[name];
+static H part(const H& o, const char* name) {
+  H& slot = o->parts[name];
   if (!slot) slot = std::make_shared<Obj>();
   return slot;
+}
+static H part(void* p, const char* name) { return part(O(p), name); }
+static int commitSeqNum(const H& receiveOption) {
+  auto& i = receiveOption->i;
+  return i.count("commitSeqNum") ? i["commitSeqNum"] : -1;
+}
+static int eachItem(void* p, int (*cb)(void*)) {
+  for (H& item : O(p)->items)
+    if (!cb(wrap(item))) return 0;
+  return 1;
 }
 
 extern "C" {
@@ -46,13 +56,10 @@ typedef int (*ItemCallback)(void*);
 #define UPCAST(name) void* CSharp_##name(void* p) { return p ? wrap(O(p)) : nullptr; }
 #include "handles.inc"
 
-static ExceptionCallback exceptionCallbacks[11];
-void SWIGRegisterExceptionCallbacks_ECSModel(ExceptionCallback a, ExceptionCallback b, ExceptionCallback c,
-    ExceptionCallback d, ExceptionCallback e, ExceptionCallback f, ExceptionCallback g, ExceptionCallback h,
-    ExceptionCallback i, ExceptionCallback j, ExceptionCallback k) {
-  ExceptionCallback all[11] = {a, b, c, d, e, f, g, h, i, j, k};
-  for (int n = 0; n < 11; n++) exceptionCallbacks[n] = all[n];
-}
+// The stand-in raises no native errors, so the callbacks are accepted and not kept.
+void SWIGRegisterExceptionCallbacks_ECSModel(ExceptionCallback, ExceptionCallback, ExceptionCallback,
+    ExceptionCallback, ExceptionCallback, ExceptionCallback, ExceptionCallback, ExceptionCallback,
+    ExceptionCallback, ExceptionCallback, ExceptionCallback) {}
 
 void* CSharp_new_ModelManager() { return wrap(std::make_shared<Obj>()); }
 void* CSharp_ModelManager_GetOptions__SWIG_0(void* p) { return wrap(part(p, "options")); }
@@ -72,10 +79,7 @@ void* CSharp_ReceiveOption_Create() {
 void CSharp_ReceiveOption_commitSeqNum_set(void* p, int v) { O(p)->i["commitSeqNum"] = v; }
 void CSharp_ReceiveOption_remotePath_set(void* p, const char* v) { O(p)->s["remotePath"] = arg(v); }
 char* CSharp_ReceiveOption_remotePath_get(void* p) { return str(O(p)->s["remotePath"]); }
-int CSharp_ReceiveOption_commitSeqNum_get(void* p) {
-  auto& i = O(p)->i;
-  return i.count("commitSeqNum") ? i["commitSeqNum"] : -1;
-}
+int CSharp_ReceiveOption_commitSeqNum_get(void* p) { return commitSeqNum(O(p)); }
 
 int CSharp_EcsResult_isOK_get(void* p) { return O(p)->i["errorCode"] == 0; }
 int CSharp_EcsResult_errorCode_get(void* p) { return O(p)->i["errorCode"]; }
@@ -117,11 +121,11 @@ enum { LoadOk = 0, ModelNotFound = 404 };
 
 void* CSharp_ModelManager_Load(void* p) {
   H options = part(p, "options");
-  H& receive = options->parts["receiveOption"];
+  H receive = part(options, "receiveOption");
   const char* store = std::getenv("MELVAVEL_MODEL_STORE");
-  std::string root = receive && !receive->s["remotePath"].empty() ? receive->s["remotePath"] : store ? store : ".";
+  std::string root = !receive->s["remotePath"].empty() ? receive->s["remotePath"] : store ? store : ".";
   std::string dir = root + "/" + options->s["repoCode"];
-  int seq = receive && receive->i.count("commitSeqNum") ? receive->i["commitSeqNum"] : -1;
+  int seq = commitSeqNum(receive);
   if (seq < 1) seq = latestVersion(dir);
   std::ifstream in(dir + "/" + std::to_string(seq) + ".model");
   if (seq < 1 || !in) return result(ModelNotFound, seq, 0);
@@ -142,20 +146,14 @@ void* CSharp_ModelManager_Load(void* p) {
       prop->s["group"] = f[1];
       prop->s["name"] = f[2];
       prop->s["value"] = line.substr(f[0].size() + f[1].size() + f[2].size() + 3);
-      H& props = elements->items.back()->parts["props"];
-      if (!props) props = std::make_shared<Obj>();
-      props->items.push_back(prop);
+      part(elements->items.back(), "props")->items.push_back(prop);
     }
   }
   return result(LoadOk, seq, (int)elements->items.size());
 }
 
 unsigned CSharp_ElementTable_Size(void* p) { return (unsigned)O(p)->items.size(); }
-int CSharp_ElementTable_Foreach(void* p, ItemCallback cb) {
-  for (H& e : O(p)->items)
-    if (!cb(wrap(e))) return 0;
-  return 1;
-}
+int CSharp_ElementTable_Foreach(void* p, ItemCallback cb) { return eachItem(p, cb); }
 void* CSharp_ElementTable_Find(void* p, const char* id) {
   for (H& e : O(p)->items)
     if (e->s["id"] == arg(id)) return wrap(e);
@@ -167,11 +165,7 @@ char* CSharp_Element_GetName(void* p) { return str(O(p)->s["name"]); }
 void* CSharp_Element_GetProps(void* p) { return wrap(part(p, "props")); }
 
 unsigned CSharp_Properties_Size(void* p) { return (unsigned)O(p)->items.size(); }
-int CSharp_Properties_Foreach(void* p, ItemCallback cb) {
-  for (H& prop : O(p)->items)
-    if (!cb(wrap(prop))) return 0;
-  return 1;
-}
+int CSharp_Properties_Foreach(void* p, ItemCallback cb) { return eachItem(p, cb); }
 char* CSharp_Property_GetGroupName(void* p) { return str(O(p)->s["group"]); }
 char* CSharp_Property_GetName(void* p) { return str(O(p)->s["name"]); }
 char* CSharp_Property_GetValue__SWIG_1(void* p) { return str(O(p)->s["value"]); }
