@@ -309,5 +309,17 @@ partial class ECSModelPINVOKE {
   [global::System.Runtime.InteropServices.DllImport("ECSModel_CSharp", EntryPoint="CSharp_PlantWeldComponent_SetFabrication")]
   public static extern void PlantWeldComponent_SetFabrication(global::System.Runtime.InteropServices.HandleRef jarg1, string jarg2);
 
+
+  [global::System.Runtime.InteropServices.DllImport("ECSModel_CSharp", EntryPoint="CSharp_Vector4d_X_get")]
+  public static extern double Vector4d_X_get(global::System.Runtime.InteropServices.HandleRef jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("ECSModel_CSharp", EntryPoint="CSharp_Vector4d_Y_get")]
+  public static extern double Vector4d_Y_get(global::System.Runtime.InteropServices.HandleRef jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("ECSModel_CSharp", EntryPoint="CSharp_Vector4d_Z_get")]
+  public static extern double Vector4d_Z_get(global::System.Runtime.InteropServices.HandleRef jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("ECSModel_CSharp", EntryPoint="CSharp_Vector4d_W_get")]
+  public static extern double Vector4d_W_get(global::System.Runtime.InteropServices.HandleRef jarg1);
 }
 }

@@ -4,6 +4,11 @@
 namespace melvavel {
 
 public enum Unit {
+  Millimeter,
+  Centimeter,
+  Inch,
+  Foot,
+  Meter
 }
 
 }

@@ -40,6 +40,38 @@ public class Vector4d : IDisposable {
       }
     }
   }
+
+  public double X {
+    get {
+      double ret = ECSModelPINVOKE.Vector4d_X_get(swigCPtr);
+      if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
+      return ret;
+    }
+  }
+
+  public double Y {
+    get {
+      double ret = ECSModelPINVOKE.Vector4d_Y_get(swigCPtr);
+      if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
+      return ret;
+    }
+  }
+
+  public double Z {
+    get {
+      double ret = ECSModelPINVOKE.Vector4d_Z_get(swigCPtr);
+      if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
+      return ret;
+    }
+  }
+
+  public double W {
+    get {
+      double ret = ECSModelPINVOKE.Vector4d_W_get(swigCPtr);
+      if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
+      return ret;
+    }
+  }
 }
 
 }

@@ -49,7 +49,7 @@ public class ConnectorPlugin
     /// <summary>
     /// A fixed id, so registration and later lookups refer to one pane.
     /// </summary>
-    private static readonly DockablePaneId DockablePaneId = new(new Guid("D4E5F6A7-B8C9-0123-DEF4-567890123456"));
+    internal static readonly DockablePaneId DockablePaneId = new(new Guid("D4E5F6A7-B8C9-0123-DEF4-567890123456"));
     /// <summary>
     /// Static initializer, evaluated once per process, so every GetPanelUrl caller, including each
     /// QuickTransferWindow, gets the same timestamped URL.

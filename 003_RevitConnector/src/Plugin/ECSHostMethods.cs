@@ -650,7 +650,7 @@ namespace RevitConnector.Plugin
                                 // that no longer has one is skipped.
                                 var rec = MelvavelReceiveStorage.Read(op.Group);
                                 if (rec == null) break;
-                                EcsReceivedGroupRegistry.ApplyUpsertGroup(doc, op.Group, rec.RepoCode, rec.SeqNum, logBindingRemoved: true);
+                                EcsReceivedGroupRegistry.ApplyUpsertGroup(doc, op.Group, rec.RepoCode, rec.SeqNum, inheritPoseRef: true);
                                 break;
                             // The instance is gone and an ungrouped record for it already exists,
                             // so only the registry entry is removed.

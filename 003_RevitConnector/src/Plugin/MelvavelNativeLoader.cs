@@ -4,6 +4,7 @@
  * missing folder or file just returns, the file case with a log line. A failed load is logged with
  * its Win32 error and nothing is thrown.
  */
+using System.IO;
 using System.Runtime.InteropServices;
 
 namespace RevitConnector.Plugin;

@@ -21,6 +21,8 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using RevitConnector.Plugin;
 using RevitConnector.Common;
+using Element = Autodesk.Revit.DB.Element;
+using View = Autodesk.Revit.DB.View;
 
 namespace RevitConnector.HostApp.MelvavelToRevit
 {

@@ -1,0 +1,88 @@
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using Newtonsoft.Json.Linq;
+using RevitConnector.Bridge;
+using RevitConnector.HostApp.MelvavelToRevit;
+using RevitConnector.Plugin;
+using Xunit;
+using RevitApplication = Autodesk.Revit.ApplicationServices.Application;
+
+namespace Tests;
+
+public class RevitConnectorTests
+{
+    private sealed class Browser : IBrowserScriptExecutor
+    {
+        public readonly List<string> Messages = new();
+        public bool IsBrowserInitialized { get; set; } = true;
+        public void ExecuteScript(string script, CancellationToken cancellationToken) { }
+        public Task<string> ExecuteScriptWithResultAsync(string script) => Task.FromResult("null");
+        public void PostWebMessage(string json) => Messages.Add(json);
+    }
+
+    private static (UIApplication ui, Document doc) OpenProject()
+    {
+        var app = new RevitApplication();
+        var ui = new UIApplication(app);
+        var doc = app.OpenDocument("Project1", "/tmp/Project1.rvt");
+        ui.Activate(doc);
+        return (ui, doc);
+    }
+
+    [Fact]
+    public void BindingIsReadBackFromTheDocumentAfterTheDeferredWriteRuns()
+    {
+        var (ui, doc) = OpenProject();
+        var host = new EcsHostMethods(ui, new HostBridge(dispatch: null));
+        host.bindECSFileModelRelation("{\"modelId\":\"m1\",\"relationType\":\"CONSUME\",\"versions\":[3,null,\"4\"]}");
+        ui.RaiseIdling();
+        Assert.Equal(new[] { "3", "4" }, MelvavelBindingStorage.Read(doc).Consumed["m1"]);
+        var fresh = new EcsHostMethods(ui, new HostBridge(dispatch: null));
+        Assert.True((bool)JObject.Parse(fresh.getECSModelBoundOnHost("{\"modelId\":\"m1\"}"))["result"]!);
+
+        host.unbindECSFileModelRelation("{\"modelId\":\"m1\",\"relationType\":\"CONSUME\"}");
+        ui.RaiseIdling();
+        Assert.False(MelvavelBindingStorage.Read(doc).Consumed.ContainsKey("m1"));
+    }
+
+    [Fact]
+    public void MergeKeepsOrderDropsRepeatsAndTheOldestBeyondTheCap()
+    {
+        var d = new Dictionary<string, List<string>>();
+        MelvavelBindingStorage.MergeVersionsFifo(d, "m", new List<string> { "1", "2" });
+        MelvavelBindingStorage.MergeVersionsFifo(d, "m", new List<string> { "2", "3" });
+        Assert.Equal(new[] { "1", "2", "3" }, d["m"]);
+        MelvavelBindingStorage.MergeVersionsFifo(d, "m", Enumerable.Range(4, MelvavelBindingStorage.MaxVersionsPerModel).Select(i => i.ToString()).ToList());
+        Assert.Equal(MelvavelBindingStorage.MaxVersionsPerModel, d["m"].Count);
+        Assert.Equal("4", d["m"][0]);
+    }
+
+    [Fact]
+    public void ConsumedVersionOfAModelInFlightIsKept()
+    {
+        var (_, doc) = OpenProject();
+        MelvavelBindingStorage.ApplyBind(doc, "r1", "CONSUME", new List<string> { "5" });
+        MelvavelBindingStorage.RegisterInFlight("r1");
+        MelvavelBindingStorage.ApplyRemoveConsumedVersion(doc, "r1", "5", logBindingRemoved: true);
+        Assert.True(MelvavelBindingStorage.Read(doc).Consumed.ContainsKey("r1"));
+        MelvavelBindingStorage.UnregisterInFlight("r1");
+        MelvavelBindingStorage.ApplyRemoveConsumedVersion(doc, "r1", "5", logBindingRemoved: true);
+        Assert.False(MelvavelBindingStorage.Read(doc).Consumed.ContainsKey("r1"));
+    }
+
+    [Fact]
+    public void BridgeHoldsEventsUntilTheBrowserIsInitialized()
+    {
+        var bridge = new HostBridge(dispatch: null);
+        var browser = new Browser { IsBrowserInitialized = false };
+        bridge.Attach(browser);
+        bridge.SendEvent("activeDocumentChange", "{\"reason\":\"open\"}");
+        Assert.Empty(browser.Messages);
+        browser.IsBrowserInitialized = true;
+        bridge.SendProgress("receivingProgressChange", "{\"value\":1}");
+        Assert.Equal(2, browser.Messages.Count);
+        var first = JObject.Parse(browser.Messages[0]);
+        Assert.Equal("activeDocumentChange", (string?)first["name"]);
+        Assert.Equal("open", (string?)first["payload"]!["reason"]);
+    }
+}
