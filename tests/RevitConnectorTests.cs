@@ -46,6 +46,26 @@ public class RevitConnectorTests
     }
 
     [Fact]
+    public void IdentityAssignedInMemoryIsPersistedByABindAndKeptPerDocument()
+    {
+        var (ui, doc) = OpenProject();
+        var id = EcsHostMethods.GetDocumentId(doc);
+        Assert.Null(MelvavelIdentityStorage.Read(doc));
+        var host = new EcsHostMethods(ui, new HostBridge(dispatch: null));
+        host.bindECSFileModelRelation("{\"modelId\":\"m2\",\"relationType\":\"PRODUCE\",\"versions\":\"[1]\"}");
+        ui.RaiseIdling();
+        Assert.Equal(id, MelvavelIdentityStorage.Read(doc));
+        Assert.Equal(id, EcsHostMethods.GetDocumentId(doc));
+    }
+
+    [Fact]
+    public void MaterialNamesLoseReservedAndControlCharacters()
+    {
+        Assert.Equal("Oak_Red", MelvavelMaterialMapper.SanitizeName(" Oak:Red "));
+        Assert.Equal("MELVAVEL", MelvavelMaterialMapper.SanitizeName("   "));
+    }
+
+    [Fact]
     public void MergeKeepsOrderDropsRepeatsAndTheOldestBeyondTheCap()
     {
         var d = new Dictionary<string, List<string>>();
