@@ -1,4 +1,5 @@
 using melvavel;
+using RevitConnector.HostApp.MelvavelToRevit;
 using Xunit;
 
 public class MelvavelTests
@@ -60,5 +61,30 @@ public class MelvavelTests
         Assert.False(result.isOK);
         Assert.NotEqual(0, result.errorCode);
         Assert.Equal(0u, manager.GetElementTable().Size());
+    }
+
+    [Fact]
+    public void ExtractorReadsMeshesAndMaterialsInFeet()
+    {
+        var store = WriteStore("repo1", 1,
+            "model\tplant.ifc\tMillimeter\nmaterial\tm1\tSteel\t10\t20\t30\t0.5\n" +
+            "element\tt1\tTetra\nmesh\tm1\t0 0 0 304.8 0 0 0 304.8 0 0 0 304.8\t0 2 1 0 1 3 0 3 2 1 2 3\n" +
+            "element\tf1\tFace\nmesh\tnone\t0 0 0 609.6 0 0 0 609.6 0\t0 1 2\n");
+        using var manager = new ModelManager();
+        Assert.True(Load(manager, store, "repo1", 1).isOK);
+
+        var scene = MelvavelSceneExtractor.Extract(manager, 0.001, CancellationToken.None, null);
+
+        Assert.Equal(("Millimeter", "plant.ifc"), (scene.Unit, scene.FileName));
+        var material = Assert.Single(scene.Materials);
+        Assert.Equal(("Steel", 10, 20, 30, 0.5), (material.Name, (int)material.R, (int)material.G, (int)material.B, material.Opacity));
+        var tetra = Assert.Single(scene.Components[0].Meshes);
+        Assert.True(tetra.IsClosed);
+        Assert.Equal("m1", tetra.MaterialId);
+        Assert.Equal(1.0, tetra.Vertices[3], 6);
+        Assert.Equal(12, tetra.Triangles.Length);
+        Assert.False(scene.Components[1].Meshes[0].IsClosed);
+        Assert.Equal(1, scene.MeshesWithoutMaterial);
+        Assert.Equal(new[] { 0, 0, 0, 2.0, 2.0, 1.0 }, scene.BoundingBox!.Select(v => Math.Round(v, 6)));
     }
 }

@@ -321,5 +321,26 @@ partial class ECSModelPINVOKE {
 
   [global::System.Runtime.InteropServices.DllImport("ECSModel_CSharp", EntryPoint="CSharp_Vector4d_W_get")]
   public static extern double Vector4d_W_get(global::System.Runtime.InteropServices.HandleRef jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("ECSModel_CSharp", EntryPoint="CSharp_Vector3f_X_get")]
+  public static extern float Vector3f_X_get(global::System.Runtime.InteropServices.HandleRef jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("ECSModel_CSharp", EntryPoint="CSharp_Vector3f_Y_get")]
+  public static extern float Vector3f_Y_get(global::System.Runtime.InteropServices.HandleRef jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("ECSModel_CSharp", EntryPoint="CSharp_Vector3f_Z_get")]
+  public static extern float Vector3f_Z_get(global::System.Runtime.InteropServices.HandleRef jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("ECSModel_CSharp", EntryPoint="CSharp_Vector3fList_size")]
+  public static extern uint Vector3fList_size(global::System.Runtime.InteropServices.HandleRef jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("ECSModel_CSharp", EntryPoint="CSharp_Vector3fList_getitem")]
+  public static extern global::System.IntPtr Vector3fList_getitem(global::System.Runtime.InteropServices.HandleRef jarg1, int jarg2);
+
+  [global::System.Runtime.InteropServices.DllImport("ECSModel_CSharp", EntryPoint="CSharp_UIntList_size")]
+  public static extern uint UIntList_size(global::System.Runtime.InteropServices.HandleRef jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("ECSModel_CSharp", EntryPoint="CSharp_UIntList_getitem")]
+  public static extern uint UIntList_getitem(global::System.Runtime.InteropServices.HandleRef jarg1, int jarg2);
 }
 }

@@ -33,6 +33,22 @@ public class UIntList : IDisposable {
     }
   }
 
+  public int Count {
+    get {
+      int ret = (int)ECSModelPINVOKE.UIntList_size(swigCPtr);
+      if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
+      return ret;
+    }
+  }
+
+  public uint this[int index] {
+    get {
+      uint ret = ECSModelPINVOKE.UIntList_getitem(swigCPtr, index);
+      if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
+      return ret;
+    }
+  }
+
   ~UIntList() {
     Dispose(false);
   }

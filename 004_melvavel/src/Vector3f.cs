@@ -20,6 +20,30 @@ public class Vector3f : IDisposable {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 
+  public float X {
+    get {
+      float ret = ECSModelPINVOKE.Vector3f_X_get(swigCPtr);
+      if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
+      return ret;
+    }
+  }
+
+  public float Y {
+    get {
+      float ret = ECSModelPINVOKE.Vector3f_Y_get(swigCPtr);
+      if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
+      return ret;
+    }
+  }
+
+  public float Z {
+    get {
+      float ret = ECSModelPINVOKE.Vector3f_Z_get(swigCPtr);
+      if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
+      return ret;
+    }
+  }
+
   ~Vector3f() {
     Dispose(false);
   }

@@ -33,6 +33,22 @@ public class Vector3fList : IDisposable {
     }
   }
 
+  public int Count {
+    get {
+      int ret = (int)ECSModelPINVOKE.Vector3fList_size(swigCPtr);
+      if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
+      return ret;
+    }
+  }
+
+  public Vector3f this[int index] {
+    get {
+      Vector3f ret = new Vector3f(ECSModelPINVOKE.Vector3fList_getitem(swigCPtr, index), false);
+      if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
+      return ret;
+    }
+  }
+
   ~Vector3fList() {
     Dispose(false);
   }

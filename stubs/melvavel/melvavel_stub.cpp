@@ -7,6 +7,13 @@
  * in <store>/<repoCode>/<seq>.model, a text file of tab-separated lines:
  *   element <id> <name>              starts a component
  *   prop    <group> <name> <value>   adds a property to the last component
+ *   model    <fileName> <unit>       the model's file name and unit (Millimeter, Centimeter, Inch,
+ *                                    Foot or Meter; Meter when the line is missing)
+ *   material <id> <name> <r> <g> <b> [<opacity 0..1>]
+ *   mesh     <materialId> <x y z x y z ...> <i j k ...>
+ *                                    adds a mesh to the last component, under its scene group node:
+ *                                    vertices in the model unit, world coordinates, three indices
+ *                                    per triangle
  * A commit sequence number below 1 loads the highest version in the folder. The access token and
  * product code are kept, not checked.
  */
@@ -23,6 +30,8 @@
 struct Obj {
   std::map<std::string, std::string> s;
   std::map<std::string, int> i;
+  std::map<std::string, double> d;
+  std::vector<double> nums;
   std::vector<std::shared_ptr<Obj>> items;
   std::map<std::string, std::shared_ptr<Obj>> parts;
 };
@@ -118,6 +127,30 @@ static int latestVersion(const std::string& dir) {
 }
 
 enum { LoadOk = 0, ModelNotFound = 404 };
+// In the order of the wrappers' Unit enum.
+static const char* units[] = {"Millimeter", "Centimeter", "Inch", "Foot", "Meter"};
+enum { Meter = 4 };
+
+static H typed(const char* type) {
+  H h = std::make_shared<Obj>();
+  h->s["type"] = type;
+  return h;
+}
+static std::vector<double> numbers(const std::string& text) {
+  std::vector<double> out;
+  std::stringstream in(text);
+  double v;
+  while (in >> v) out.push_back(v);
+  return out;
+}
+static void* found(void* p, const char* table, const char* id) {
+  auto& parts = part(p, table)->parts;
+  auto it = parts.find(arg(id));
+  return it == parts.end() ? nullptr : wrap(it->second);
+}
+static void* cast(void* p, const char* type) {
+  return p && O(p)->s["type"] == type ? wrap(O(p)) : nullptr;
+}
 
 void* CSharp_ModelManager_Load(void* p) {
   H options = part(p, "options");
@@ -132,6 +165,15 @@ void* CSharp_ModelManager_Load(void* p) {
 
   H elements = part(p, "elements");
   elements->items.clear();
+  H info = part(p, "modelInfo");
+  *info = Obj();
+  info->i["unit"] = Meter;
+  H materials = part(p, "materials");
+  materials->items.clear();
+  H drawables = part(p, "drawables");
+  drawables->parts.clear();
+  H nodes = part(p, "nodes");
+  nodes->parts.clear();
   std::string line;
   while (std::getline(in, line)) {
     if (!line.empty() && line.back() == '\r') line.pop_back();
@@ -147,6 +189,39 @@ void* CSharp_ModelManager_Load(void* p) {
       prop->s["name"] = f[2];
       prop->s["value"] = line.substr(f[0].size() + f[1].size() + f[2].size() + 3);
       part(elements->items.back(), "props")->items.push_back(prop);
+    } else if (f.size() >= 3 && f[0] == "model") {
+      info->s["fileName"] = f[1];
+      for (int u = 0; u < (int)(sizeof units / sizeof *units); u++)
+        if (f[2] == units[u]) info->i["unit"] = u;
+    } else if (f.size() >= 6 && f[0] == "material") {
+      H m = typed("material");
+      m->s["id"] = f[1];
+      m->s["name"] = f[2];
+      H color = part(m, "color");
+      color->i["r"] = std::atoi(f[3].c_str());
+      color->i["g"] = std::atoi(f[4].c_str());
+      color->i["b"] = std::atoi(f[5].c_str());
+      m->d["opacity"] = f.size() > 6 ? std::atof(f[6].c_str()) : 1.0;
+      materials->items.push_back(m);
+    } else if (f.size() >= 4 && f[0] == "mesh" && !elements->items.empty()) {
+      std::string elementId = elements->items.back()->s["id"];
+      H group = part(nodes, elementId.c_str());
+      group->s["type"] = "group";
+      H mesh = typed("mesh");
+      std::string drawableId = elementId + "#" + std::to_string(group->items.size());
+      std::vector<double> xyz = numbers(f[2]);
+      H vertices = part(mesh, "vertices");
+      for (size_t v = 0; v + 2 < xyz.size(); v += 3) {
+        H vertex = std::make_shared<Obj>();
+        vertex->nums.assign(xyz.begin() + v, xyz.begin() + v + 3);
+        vertices->items.push_back(vertex);
+      }
+      part(mesh, "indices")->nums = numbers(f[3]);
+      drawables->parts[drawableId] = mesh;
+      H node = typed("drawableNode");
+      node->s["drawableId"] = drawableId;
+      node->s["materialId"] = f[1];
+      group->items.push_back(node);
     }
   }
   return result(LoadOk, seq, (int)elements->items.size());
@@ -169,4 +244,37 @@ int CSharp_Properties_Foreach(void* p, ItemCallback cb) { return eachItem(p, cb)
 char* CSharp_Property_GetGroupName(void* p) { return str(O(p)->s["group"]); }
 char* CSharp_Property_GetName(void* p) { return str(O(p)->s["name"]); }
 char* CSharp_Property_GetValue__SWIG_1(void* p) { return str(O(p)->s["value"]); }
+
+void* CSharp_ModelManager_GetModelInfo(void* p) { return wrap(part(p, "modelInfo")); }
+int CSharp_ModelBasicComponent_GetUnit(void* p) { return O(p)->i["unit"]; }
+char* CSharp_ModelBasicComponent_GetFileName(void* p) { return str(O(p)->s["fileName"]); }
+
+void* CSharp_ModelManager_GetMaterialTable__SWIG_0(void* p) { return wrap(part(p, "materials")); }
+int CSharp_MaterialTable_Foreach(void* p, ItemCallback cb) { return eachItem(p, cb); }
+char* CSharp_Material_GetId(void* p) { return str(O(p)->s["id"]); }
+char* CSharp_Material_GetName(void* p) { return str(O(p)->s["name"]); }
+void* CSharp_MaterialComponent_GetColor(void* p) { return wrap(std::make_shared<Obj>(*part(p, "color"))); }
+float CSharp_MaterialComponent_GetOpacity(void* p) { return (float)O(p)->d["opacity"]; }
+unsigned char CSharp_Color_R_get(void* p) { return (unsigned char)O(p)->i["r"]; }
+unsigned char CSharp_Color_G_get(void* p) { return (unsigned char)O(p)->i["g"]; }
+unsigned char CSharp_Color_B_get(void* p) { return (unsigned char)O(p)->i["b"]; }
+
+void* CSharp_ModelManager_FindSceneNode(void* p, const char* id) { return found(p, "nodes", id); }
+void* CSharp_GroupNode_Cast(void* p) { return cast(p, "group"); }
+int CSharp_GroupNode_Foreach(void* p, ItemCallback cb) { return eachItem(p, cb); }
+void* CSharp_DrawableNode_Cast(void* p) { return cast(p, "drawableNode"); }
+char* CSharp_DrawableNode_GetDrawableId(void* p) { return str(O(p)->s["drawableId"]); }
+char* CSharp_LeafNode_GetMaterialId(void* p) { return str(O(p)->s["materialId"]); }
+
+void* CSharp_ModelManager_FindDrawable(void* p, const char* id) { return found(p, "drawables", id); }
+void* CSharp_Mesh_Cast(void* p) { return cast(p, "mesh"); }
+void* CSharp_Drawable_GetVertices(void* p) { return wrap(part(p, "vertices")); }
+void* CSharp_Mesh_GetIndices(void* p) { return wrap(part(p, "indices")); }
+unsigned CSharp_Vector3fList_size(void* p) { return (unsigned)O(p)->items.size(); }
+void* CSharp_Vector3fList_getitem(void* p, int i) { return wrap(O(p)->items.at(i)); }
+float CSharp_Vector3f_X_get(void* p) { return (float)O(p)->nums[0]; }
+float CSharp_Vector3f_Y_get(void* p) { return (float)O(p)->nums[1]; }
+float CSharp_Vector3f_Z_get(void* p) { return (float)O(p)->nums[2]; }
+unsigned CSharp_UIntList_size(void* p) { return (unsigned)O(p)->nums.size(); }
+unsigned CSharp_UIntList_getitem(void* p, int i) { return (unsigned)O(p)->nums.at(i); }
 }
