@@ -170,6 +170,7 @@ public class ConnectorPlugin
             _hostMethods = new EcsHostMethods(uiApp, _hostBridge, "standard");
             _hostMethods.HookDocumentChanged();
             _hostMethods.HookGroupCommandBindings(_application);
+            _hostMethods.StartGroupEditUiWatcher();
             var panelUrl = GetPanelUrl();
             _webView = new ConnectorWebView(_hostBridge, _hostMethods, panelUrl, dispatch: null, autoShowWhenReady: false);
             // Published before the pending flag is checked, so an entrance call arriving from now
