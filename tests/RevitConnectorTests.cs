@@ -105,4 +105,42 @@ public class RevitConnectorTests
         Assert.Equal("activeDocumentChange", (string?)first["name"]);
         Assert.Equal("open", (string?)first["payload"]!["reason"]);
     }
+
+    [Fact]
+    public void ReceiveTargetIsTheIdentifiedOpenProjectAndNeverAFamily()
+    {
+        var (ui, doc) = OpenProject();
+        var host = new EcsHostMethods(ui, new HostBridge(dispatch: null));
+        Assert.Same(doc, host.ResolveReceiveTargetDocument(EcsHostMethods.GetDocumentId(doc), out _));
+        Assert.Null(host.ResolveReceiveTargetDocument("closed-document", out var closedError));
+        Assert.NotEmpty(closedError);
+        var family = ui.Application.OpenDocument("Chair.rfa", "/tmp/Chair.rfa");
+        family.IsFamilyDocument = true;
+        ui.Activate(family);
+        Assert.Null(host.ResolveReceiveTargetDocument(EcsHostMethods.GetDocumentId(family), out _));
+        Assert.Null(host.ResolveReceiveTargetDocument("", out var familyError));
+        Assert.NotEmpty(familyError);
+    }
+
+    [Fact]
+    public void RigidSolveRecoversRotationAndTranslationAndRejectsMirrorsAndCollinearPoints()
+    {
+        var refs = new List<double[]> { new double[] { 0, 0, 0 }, new double[] { 2, 0, 0 }, new double[] { 0, 1, 0 } };
+        // Rotated 90 degrees about Z, then moved by (5, 0, 0).
+        var curs = refs.Select(p => new[] { 5 - p[1], p[0], p[2] }).ToList();
+        Assert.Equal(RigidSolveStatus.Ok, MelvavelMath.SolveRigidTransform(refs, curs, out var rotation, out var translation, out _, out _));
+        MelvavelMath.RotationToAxisAngle(rotation, out var axis, out var angle);
+        Assert.Equal(Math.PI / 2, angle, 6);
+        Assert.Equal(1.0, Math.Abs(axis[2]), 6);
+        Assert.Equal(new[] { 5.0, 0, 0 }, translation.Select(v => Math.Round(v, 6)));
+        // Three points always give right-handed frames; a mirror shows with four or more.
+        var solid = refs.Append(new double[] { 0, 0, 3 }).ToList();
+        var mirrored = solid.Select(p => new[] { -p[0], p[1], p[2] }).ToList();
+        Assert.Equal(RigidSolveStatus.Mirror, MelvavelMath.SolveRigidTransform(solid, mirrored, out _, out _, out _, out _));
+        var line = new List<double[]> { new double[] { 0, 0, 0 }, new double[] { 1, 0, 0 }, new double[] { 2, 0, 0 } };
+        Assert.Equal(RigidSolveStatus.Degenerate, MelvavelMath.SolveRigidTransform(line, line, out _, out _, out _, out _));
+        MelvavelMath.TransformPoint(MelvavelMath.Multiply(MelvavelMath.Identity(), new double[] { 1,0,0,0, 0,1,0,0, 0,0,1,0, 304.8,0,0,1 }),
+            304.8, 0, 0, MelvavelMath.UnitToFeet(melvavel.Unit.Millimeter), out var x, out _, out _);
+        Assert.Equal(2.0, x, 9);
+    }
 }
