@@ -72,14 +72,14 @@ public sealed class PanelSession : IBrowserScriptExecutor
 
     public string NewRequestId() => "req" + Interlocked.Increment(ref _request);
 
-    /// <summary>Raises Idling until an event with this name (and request id) arrives.</summary>
-    public JObject WaitFor(string name, string requestId = null, bool idle = true)
+    /// <summary>Raises Idling until an event with this name (and request id) arrives, counting events from index from.</summary>
+    public JObject WaitFor(string name, string requestId = null, bool idle = true, int from = 0)
     {
         for (var deadline = DateTime.Now.AddSeconds(60); DateTime.Now < deadline; Thread.Sleep(10))
         {
             lock (Events)
             {
-                var found = Events.FirstOrDefault(e => (string)e["name"] == name
+                var found = Events.Skip(from).FirstOrDefault(e => (string)e["name"] == name
                     && (requestId == null || (string)e["payload"]?["requestId"] == requestId));
                 if (found != null) return found;
             }
@@ -149,8 +149,9 @@ public static class Jobs
         s.Call("getECSModelConvertedOnHost", new { modelId });
         s.Section("  cancelReceive while a receive waits for Revit:");
         var cancelled = s.NewRequestId();
+        var seen = s.Events.Count;
         s.Call("ensureAndReceiveClientData", new { modelId, seqNum = (seq - 1).ToString(), requestId = cancelled, documentId });
-        s.WaitFor("receivingProgressChange", idle: false);
+        s.WaitFor("receivingProgressChange", idle: false, from: seen);
         s.Call("cancelReceive", new { modelId });
         s.WaitFor("receiveResultChange", cancelled);
         PrintGroups(s, modelId);

@@ -16,8 +16,10 @@ public class ExampleJobTests
     private static JObject Answer(PanelSession s, string method, int nth = 0) =>
         s.Answers.Where(a => a.Method == method).ElementAt(nth).Answer;
 
-    private static List<JObject> Events(PanelSession s, string name) =>
-        s.Events.Where(e => (string)e["name"] == name).Select(e => (JObject)e["payload"]).ToList();
+    private static List<JObject> Events(PanelSession s, string name)
+    {
+        lock (s.Events) return s.Events.Where(e => (string)e["name"] == name).Select(e => (JObject)e["payload"]).ToList();
+    }
 
     private static string Result(PanelSession s, string requestId) =>
         (string)Events(s, "receiveResultChange").Single(p => (string)p["requestId"] == requestId)["status"];
