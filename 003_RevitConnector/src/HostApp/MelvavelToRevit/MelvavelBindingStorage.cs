@@ -5,7 +5,6 @@
  * consumed version of an in-flight model is not removed by a group change.
  */
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.ExtensibleStorage;
 using Newtonsoft.Json;
 using RevitConnector.Plugin;
 
@@ -13,9 +12,8 @@ namespace RevitConnector.HostApp.MelvavelToRevit;
 
 public static class MelvavelBindingStorage
 {
-    private static readonly Guid SchemaGuid = new("5E2A8C71-9B4D-4A63-8F1E-7C3D2B9A6E14");
-    private const string DataStorageName = "ECSConnector.Bindings";
-    private const string FieldPayload = "Payload";
+    private static readonly DocumentStringStorage Store =
+        new(new Guid("5E2A8C71-9B4D-4A63-8F1E-7C3D2B9A6E14"), "ECSFileModelBindings", "ECSConnector.Bindings", "Payload");
 
     /// <summary>Versions kept per model; merging more drops the oldest first.</summary>
     public const int MaxVersionsPerModel = 20;
@@ -31,11 +29,11 @@ public static class MelvavelBindingStorage
     public static Bindings Read(Document? doc)
     {
         if (doc == null) return new Bindings();
-        var entity = FindStorage(doc)?.GetEntity(GetOrCreateSchema());
-        if (entity == null || !entity.IsValid()) return new Bindings();
+        var payload = Store.Get(doc);
+        if (payload == null) return new Bindings();
         try
         {
-            return JsonConvert.DeserializeObject<Bindings>(entity.Get<string>(FieldPayload) ?? "") ?? new Bindings();
+            return JsonConvert.DeserializeObject<Bindings>(payload) ?? new Bindings();
         }
         catch (JsonException ex)
         {
@@ -99,31 +97,7 @@ public static class MelvavelBindingStorage
         {
             var bindings = Read(doc);
             change(bindings);
-            var storage = FindStorage(doc);
-            if (storage == null)
-            {
-                storage = DataStorage.Create(doc);
-                storage.Name = DataStorageName;
-            }
-            var entity = new Entity(GetOrCreateSchema());
-            entity.Set(FieldPayload, JsonConvert.SerializeObject(bindings));
-            storage.SetEntity(entity);
+            Store.Set(doc, JsonConvert.SerializeObject(bindings));
         });
-    }
-
-    private static DataStorage? FindStorage(Document doc) =>
-        new FilteredElementCollector(doc).OfClass(typeof(DataStorage)).Cast<DataStorage>()
-            .FirstOrDefault(s => s.Name == DataStorageName);
-
-    private static Schema GetOrCreateSchema()
-    {
-        var existing = Schema.Lookup(SchemaGuid);
-        if (existing != null) return existing;
-        var builder = new SchemaBuilder(SchemaGuid);
-        builder.SetSchemaName("ECSFileModelBindings");
-        builder.SetReadAccessLevel(AccessLevel.Public);
-        builder.SetWriteAccessLevel(AccessLevel.Public);
-        builder.AddSimpleField(FieldPayload, typeof(string));
-        return builder.Finish();
     }
 }

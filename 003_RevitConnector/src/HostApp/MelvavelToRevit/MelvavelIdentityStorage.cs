@@ -1,6 +1,7 @@
 /*
  * Keeps the document's ECS identity (ECS_GUID) in a named DataStorage element's extensible-storage
- * entity. Write opens its own transaction when none is open.
+ * entity. Write opens its own transaction when none is open. DocumentStringStorage and
+ * StorageTransaction are shared with MelvavelBindingStorage.
  */
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.ExtensibleStorage;
@@ -9,48 +10,71 @@ namespace RevitConnector.HostApp.MelvavelToRevit;
 
 public static class MelvavelIdentityStorage
 {
-    private static readonly Guid SchemaGuid = new("3B7E9A14-2C5D-4F86-A1E3-9D4C6B8F2A57");
-    private const string DataStorageName = "ECSConnector.Identity";
-    private const string FieldIdentity = "ECS_GUID";
+    private static readonly DocumentStringStorage Store =
+        new(new Guid("3B7E9A14-2C5D-4F86-A1E3-9D4C6B8F2A57"), "ECSDocumentIdentity", "ECSConnector.Identity", "ECS_GUID");
 
     public static string? Read(Document doc)
     {
-        var storage = FindStorage(doc);
-        var entity = storage?.GetEntity(GetOrCreateSchema());
-        if (entity == null || !entity.IsValid()) return null;
-        var value = entity.Get<string>(FieldIdentity);
+        var value = Store.Get(doc);
         return string.IsNullOrEmpty(value) ? null : value;
     }
 
-    public static bool Write(Document doc, string identity)
+    public static bool Write(Document doc, string identity) =>
+        StorageTransaction.Run(doc, "ECS 文档标识", () => Store.Set(doc, identity));
+}
+
+/// <summary>
+/// One string field on the extensible-storage entity of a named DataStorage element; the schema is
+/// registered on first use. Set must run inside an open transaction.
+/// </summary>
+internal sealed class DocumentStringStorage
+{
+    private readonly Guid _schemaGuid;
+    private readonly string _schemaName;
+    private readonly string _storageName;
+    private readonly string _field;
+
+    public DocumentStringStorage(Guid schemaGuid, string schemaName, string storageName, string field)
     {
-        return StorageTransaction.Run(doc, "ECS 文档标识", () =>
-        {
-            var storage = FindStorage(doc);
-            if (storage == null)
-            {
-                storage = DataStorage.Create(doc);
-                storage.Name = DataStorageName;
-            }
-            var entity = new Entity(GetOrCreateSchema());
-            entity.Set(FieldIdentity, identity);
-            storage.SetEntity(entity);
-        });
+        _schemaGuid = schemaGuid;
+        _schemaName = schemaName;
+        _storageName = storageName;
+        _field = field;
     }
 
-    private static DataStorage? FindStorage(Document doc) =>
-        new FilteredElementCollector(doc).OfClass(typeof(DataStorage)).Cast<DataStorage>()
-            .FirstOrDefault(s => s.Name == DataStorageName);
-
-    private static Schema GetOrCreateSchema()
+    /// <summary>The stored value, or null when the document holds no entity for the schema.</summary>
+    public string? Get(Document doc)
     {
-        var existing = Schema.Lookup(SchemaGuid);
+        var entity = FindStorage(doc)?.GetEntity(GetOrCreateSchema());
+        return entity == null || !entity.IsValid() ? null : entity.Get<string>(_field);
+    }
+
+    public void Set(Document doc, string value)
+    {
+        var storage = FindStorage(doc);
+        if (storage == null)
+        {
+            storage = DataStorage.Create(doc);
+            storage.Name = _storageName;
+        }
+        var entity = new Entity(GetOrCreateSchema());
+        entity.Set(_field, value);
+        storage.SetEntity(entity);
+    }
+
+    private DataStorage? FindStorage(Document doc) =>
+        new FilteredElementCollector(doc).OfClass(typeof(DataStorage)).Cast<DataStorage>()
+            .FirstOrDefault(s => s.Name == _storageName);
+
+    private Schema GetOrCreateSchema()
+    {
+        var existing = Schema.Lookup(_schemaGuid);
         if (existing != null) return existing;
-        var builder = new SchemaBuilder(SchemaGuid);
-        builder.SetSchemaName("ECSDocumentIdentity");
+        var builder = new SchemaBuilder(_schemaGuid);
+        builder.SetSchemaName(_schemaName);
         builder.SetReadAccessLevel(AccessLevel.Public);
         builder.SetWriteAccessLevel(AccessLevel.Public);
-        builder.AddSimpleField(FieldIdentity, typeof(string));
+        builder.AddSimpleField(_field, typeof(string));
         return builder.Finish();
     }
 }
