@@ -17,7 +17,6 @@ public sealed class ConnectorWebView : Border, IBrowserScriptExecutor, IDisposab
     private readonly EcsHostMethods _hostMethods;
     private readonly Action<Action>? _dispatch;
     private readonly bool _autoShowWhenReady;
-    private bool _entrancePending;
 
     public ConnectorWebView(HostBridge hostBridge, EcsHostMethods hostMethods, string panelUrl, Action<Action>? dispatch = null, bool autoShowWhenReady = false)
     {
@@ -59,16 +58,11 @@ public sealed class ConnectorWebView : Border, IBrowserScriptExecutor, IDisposab
             if (IsBrowserInitialized) _webView.CoreWebView2.PostWebMessageAsJson(json);
         });
 
-    /// <summary>The ribbon button opened the panel; the page is told once it is loaded.</summary>
-    public void NotifyEntranceFromButton()
-    {
-        if (!IsBrowserInitialized)
-        {
-            _entrancePending = true;
-            return;
-        }
-        _hostBridge.SendEvent("entrance", "{\"source\":\"button\"}");
-    }
+    /// <summary>
+    /// The ribbon button opened the panel; the bridge holds the event until the page is loaded and
+    /// attached.
+    /// </summary>
+    public void NotifyEntranceFromButton() => _hostBridge.SendEvent("entrance", "{\"source\":\"button\"}");
 
     public void ShowDevTools() => Run(() => _webView.CoreWebView2?.OpenDevToolsWindow());
 
@@ -78,11 +72,6 @@ public sealed class ConnectorWebView : Border, IBrowserScriptExecutor, IDisposab
     {
         if (_autoShowWhenReady) Visibility = Visibility.Visible;
         _hostBridge.Attach(this);
-        if (_entrancePending)
-        {
-            _entrancePending = false;
-            NotifyEntranceFromButton();
-        }
     }
 
     private void Run(Action action)
