@@ -247,9 +247,10 @@ public static class Jobs
 
     private static void PrintGroups(PanelSession s, string modelId)
     {
-        foreach (var g in s.ReceivedGroups(modelId))
+        var groups = s.ReceivedGroups(modelId);
+        foreach (var g in groups)
             s.Section($"  group '{g.GroupType.Name}' with {g.GetMemberIds().Count} shapes, record: {JsonConvert.SerializeObject(MelvavelReceiveStorage.Read(g))}");
-        if (s.ReceivedGroups(modelId).Count == 0) s.Section("  no received group");
+        if (groups.Count == 0) s.Section("  no received group");
     }
 }
 
