@@ -18,8 +18,7 @@ public class InstallerTests
         Assert.NotEmpty(engine.Manifest.Files);
         Assert.All(engine.Manifest.Files, f => Assert.True(f.Size > 0, f.Path));
         Assert.Equal(engine.Manifest.Files.Sum(f => f.Size), engine.Manifest.TotalBytes);
-        // The setup engine is produced by the packaging script and is not embedded in this build.
-        Assert.False(engine.EngineAvailable);
+        Assert.True(engine.EngineAvailable);
     }
 
     [Fact]
