@@ -544,6 +544,7 @@ namespace RevitConnector.HostApp.MelvavelToRevit
             ElementId newGroupId = null;
             var groupTypeName = string.Empty;
             EcsReceivedGroupRegistry.GroupPoseRef poseRef = null;
+            var swapRolledBack = false;
             var sw = Stopwatch.StartNew();
             // Disposed in finally; if an exception escapes before Commit, the transaction is left
             // uncommitted.
@@ -625,12 +626,23 @@ namespace RevitConnector.HostApp.MelvavelToRevit
                 if (tx.Commit() != TransactionStatus.Committed)
                 {
                     PluginLog.Info("MelvavelRevitImporter: swap transaction rolled back, previous groups kept");
+                    swapRolledBack = true;
                     newGroupId = null;
                     _result.GroupName = string.Empty;
                 }
                 PluginLog.Info($"MelvavelRevitImporter: finish swap tx (group+replace+unhide) grouped={newGroupId != null}, group={groupSw.ElapsedMilliseconds}ms, total={sw.ElapsedMilliseconds}ms");
             }
             finally { ((IDisposable)tx)?.Dispose(); }
+
+            // The rolled-back swap also undid the unhide, so the committed shapes are shown again
+            // in their own transaction.
+            if (swapRolledBack && _hideView != null && members.Count > 0)
+            {
+                using var txUnhide = new TransactionManager(_doc, transactionName);
+                UnhideCreatedInView(members.Where(IsAliveElement).ToList());
+                if (txUnhide.Commit() != TransactionStatus.Committed)
+                    PluginLog.Info("MelvavelRevitImporter: unhide transaction rolled back, shapes stay hidden in the import view");
+            }
 
             if (newGroupId != null && progress != null) progress(FinishGroupGroupedScale, ProgressScale, _created.Count);
 
