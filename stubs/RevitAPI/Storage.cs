@@ -121,8 +121,8 @@ namespace Autodesk.Revit.DB
 
     public class InstanceBinding : ElementBinding { }
 
-    /// <summary>The project parameters bound in a document; enumerates their definitions.</summary>
-    public class BindingMap : IEnumerable
+    /// <summary>The project parameters bound in a document; its iterator walks definitions (Key) with their bindings.</summary>
+    public class BindingMap
     {
         private readonly Dictionary<string, (Definition def, Binding binding)> _items = new Dictionary<string, (Definition, Binding)>();
 
@@ -137,7 +137,19 @@ namespace Autodesk.Revit.DB
 
         public bool Contains(Definition key) => _items.ContainsKey(key.Name);
 
-        public IEnumerator GetEnumerator() => _items.Values.Select(v => v.def).GetEnumerator();
+        public DefinitionBindingMapIterator ForwardIterator() => new DefinitionBindingMapIterator(_items.Values.ToList());
+    }
+
+    public class DefinitionBindingMapIterator
+    {
+        private readonly List<(Definition def, Binding binding)> _items;
+        private int _index = -1;
+
+        internal DefinitionBindingMapIterator(List<(Definition def, Binding binding)> items) { _items = items; }
+
+        public Definition Key => _items[_index].def;
+
+        public bool MoveNext() => ++_index < _items.Count;
     }
 
     public class SharedParameterElement : Element

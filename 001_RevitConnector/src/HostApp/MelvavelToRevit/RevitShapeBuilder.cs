@@ -382,7 +382,7 @@ namespace RevitConnector.HostApp.MelvavelToRevit
 
                 if (IsDegenerate(p0, p1, p2))
                 {
-                    RejectedObjects++;
+                    if (target == TessellatedShapeBuilderTarget.Solid) RejectedObjects++;
                     continue;
                 }
 
