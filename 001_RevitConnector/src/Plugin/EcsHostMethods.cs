@@ -1057,7 +1057,7 @@ namespace RevitConnector.Plugin
                         MelvavelIdentityStorage.Write(doc, newIdentity);
                         PluginLog.Info($"ECS_GUID: regenerated after SaveAs: old={oldIdentity}, new={newIdentity}, doc='{doc.Title}'");
                     }
-                    catch (Exception pex) { PluginLog.Error("ECS_GUID: persist after SaveAs failed", pex); }
+                    catch (Exception pex) { PluginLog.Error("ECS_GUID: persist after SaveAs failed", pex); throw; }
                 };
                 try { persist(); } catch (Exception iex) { PluginLog.Info($"ECS_GUID: direct persist skipped ({iex.GetType().Name}), deferring via RevitAsync"); RevitAsync.Run(persist); }
 
@@ -1633,9 +1633,6 @@ namespace RevitConnector.Plugin
             }
             // Loads the cache for the receiving document, which may replace the cached bindings of
             // a different active document.
-            EnsureBindingCache(doc);
-            MelvavelBindingStorage.MergeVersionsFifo(_consumedCache, modelId, new List<string> { seqNum });   // seqNum = 当前版本序号
-            PluginLog.Info($"RecordConsumedVersion: consumed[{modelId}]=[{string.Join(",", _consumedCache[modelId])}], committing");
             try
             {
                 // Awaited, so callers continue only after the deferred ApplyBind and identity
@@ -1645,6 +1642,9 @@ namespace RevitConnector.Plugin
                 {
                     try
                     {
+                        EnsureBindingCache(doc);
+                        MelvavelBindingStorage.MergeVersionsFifo(_consumedCache, modelId, new List<string> { seqNum });   // seqNum = 当前版本序号
+                        PluginLog.Info($"RecordConsumedVersion: consumed[{modelId}]=[{string.Join(",", _consumedCache[modelId])}], committing");
                         if (!MelvavelBindingStorage.ApplyBind(doc, modelId, "CONSUME", new List<string> { seqNum }))
                             PluginLog.Error("RecordConsumedVersion: deferred apply returned false", null);
                         EnsureIdentityPersisted(doc);   // 消费记录为身份持久化点
