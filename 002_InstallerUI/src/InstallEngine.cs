@@ -109,6 +109,7 @@ namespace InstallerUI
             _cancelled = false;
             Task.Run(delegate
             {
+                Process process = null;
                 try
                 {
                     try
@@ -132,7 +133,7 @@ namespace InstallerUI
                         CreateNoWindow = true,
                     };
 
-                    _process = Process.Start(psi);
+                    process = _process = Process.Start(psi);
                     if (_process == null)
                     {
                         dispatcher.BeginInvoke(new Action(delegate { onDone(false, "安装引擎启动失败。"); }));
@@ -186,6 +187,18 @@ namespace InstallerUI
                     {
                         onDone(false, "安装执行异常：" + ex.Message);
                     }));
+                }
+                finally
+                {
+                    if (process != null)
+                    {
+                        if (_cancelled)
+                        {
+                            process.WaitForExit();
+                        }
+
+                        process.Dispose();
+                    }
                 }
             });
         }
