@@ -363,8 +363,8 @@ namespace RevitConnector.HostApp.MelvavelToRevit
                     return string.Empty;
                 }
 
-                // Overwrite only when data length differs (different texture version).
-                if (!File.Exists(path) || new FileInfo(path).Length != data.Length)
+                // Overwrite only when data differs (different texture version).
+                if (!File.Exists(path) || !File.ReadAllBytes(path).SequenceEqual(data))
                 {
                     File.WriteAllBytes(path, data);
                 }
