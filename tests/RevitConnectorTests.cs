@@ -133,6 +133,13 @@ public class RevitConnectorTests
         Assert.Equal(Math.PI / 2, angle, 6);
         Assert.Equal(1.0, Math.Abs(axis[2]), 6);
         Assert.Equal(new[] { 5.0, 0, 0 }, translation.Select(v => Math.Round(v, 6)));
+        // Four or more points in one plane, such as markers at one elevation, are solved as well.
+        var flat = refs.Append(new double[] { 2, 1, 0 }).ToList();
+        var flatMoved = flat.Select(p => new[] { 5 - p[1], p[0], p[2] }).ToList();
+        Assert.Equal(RigidSolveStatus.Ok, MelvavelMath.SolveRigidTransform(flat, flatMoved, out rotation, out translation, out _, out _));
+        MelvavelMath.RotationToAxisAngle(rotation, out axis, out angle);
+        Assert.Equal(Math.PI / 2, angle, 6);
+        Assert.Equal(1.0, Math.Abs(axis[2]), 6);
         // Three points always give right-handed frames; a mirror shows with four or more.
         var solid = refs.Append(new double[] { 0, 0, 3 }).ToList();
         var mirrored = solid.Select(p => new[] { -p[0], p[1], p[2] }).ToList();

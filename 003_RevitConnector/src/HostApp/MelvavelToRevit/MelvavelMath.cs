@@ -226,10 +226,47 @@ namespace RevitConnector.HostApp.MelvavelToRevit
                 return RigidSolveStatus.Degenerate;
             }
 
+            // Coplanar refs leave c1 singular; the plane normal is then added to both scatter
+            // matrices so the in-plane fit extends to a full rotation.
+            var trace = c1[0] + c1[4] + c1[8];
+            if (Math.Abs(Determinant3x3(c1)) < 1e-10 * second * second * second)
+            {
+                var bi = 0;
+                var bj = 1;
+                var best = 0.0;
+                for (var i = 0; i < 2; i++)
+                {
+                    for (var j = i + 1; j < 3; j++)
+                    {
+                        var cr = ColumnCross(c1, i, j);
+                        var l = cr[0] * cr[0] + cr[1] * cr[1] + cr[2] * cr[2];
+                        if (l > best) { best = l; bi = i; bj = j; }
+                    }
+                }
+                var lr = Math.Sqrt(best);
+                if (lr > 1e-10 * trace * trace)
+                {
+                    var nr = ColumnCross(c1, bi, bj);
+                    var nc = ColumnCross(c2, bi, bj);
+                    var lc = Math.Sqrt(nc[0] * nc[0] + nc[1] * nc[1] + nc[2] * nc[2]);
+                    for (var r = 0; r < 3; r++)
+                    {
+                        for (var c = 0; c < 3; c++)
+                        {
+                            c1[r * 3 + c] += trace * nr[r] * nr[c] / (lr * lr);
+                            if (lc > 1e-300)
+                            {
+                                c2[r * 3 + c] += trace * nc[r] * nr[c] / (lc * lr);
+                            }
+                        }
+                    }
+                }
+            }
+
             var inv = Invert3x3(c1);
             // The threshold grows with second³ because the determinant of c1 scales with length to
-            // the sixth, which makes the test unit-independent. Reference points that all lie in
-            // one plane make c1 singular, so four or more coplanar points end as Degenerate.
+            // the sixth, which makes the test unit-independent. Coplanar reference points are
+            // completed with their plane normal above, so only collinear ones end as Degenerate.
             if (inv == null || Math.Abs(Determinant3x3(c1)) < 1e-10 * second * second * second)
             {
                 return RigidSolveStatus.Degenerate;
@@ -578,6 +615,17 @@ namespace RevitConnector.HostApp.MelvavelToRevit
             r[2] = cx;
             r[5] = cy;
             r[8] = cz;
+        }
+
+        /// <summary>Cross product of columns i and j of a row-major 3x3 matrix.</summary>
+        private static double[] ColumnCross(double[] s, int i, int j)
+        {
+            return new[]
+            {
+                s[3 + i] * s[6 + j] - s[6 + i] * s[3 + j],
+                s[6 + i] * s[j] - s[i] * s[6 + j],
+                s[i] * s[3 + j] - s[3 + i] * s[j]
+            };
         }
 
         /// <summary>
