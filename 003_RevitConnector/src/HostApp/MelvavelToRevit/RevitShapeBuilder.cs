@@ -236,8 +236,10 @@ namespace RevitConnector.HostApp.MelvavelToRevit
             {
                 // Check if binding already exists
                 var existingBindingMap = _doc.ParameterBindings;
-                foreach (Definition existing in existingBindingMap)
+                var it = existingBindingMap.ForwardIterator();
+                while (it.MoveNext())
                 {
+                    var existing = it.Key;
                     if (string.Equals(existing.Name, paramName, StringComparison.Ordinal))
                     {
                         result = existing;
@@ -448,7 +450,8 @@ namespace RevitConnector.HostApp.MelvavelToRevit
 
                 if (IsDegenerate(p0, p1, p2))
                 {
-                    RejectedObjects++;
+                    if (target == TessellatedShapeBuilderTarget.Solid)
+                        RejectedObjects++;
                     continue;
                 }
 
