@@ -54,6 +54,7 @@ namespace RevitConnector.Operations.Receive
         private string _lastStage = string.Empty;
         private bool _payloadLoggedOnce;
         private CancellationTokenSource _heartbeatCts;
+        private readonly object _heartbeatLock = new object();
         /// <summary>
         /// Set in ExecuteCoreAsync and cleared by ReleaseModelManager, so a second release finds
         /// null and does nothing.
@@ -128,7 +129,7 @@ namespace RevitConnector.Operations.Receive
             // 进度心跳：百分比静止时按间隔补发一次，防止用户误判卡死。
             _heartbeatCts = new CancellationTokenSource();
              // The heartbeat is not awaited; it catches its own exceptions and stops when
-             // _heartbeatCts is cancelled in finally.
+             // StopHeartbeat cancels _heartbeatCts before the final, cancel or failed frame.
              _ = HeartbeatAsync(sw, _heartbeatCts.Token);
 
             System.Threading.Tasks.Task<melvavel.EcsResult> loadTask = null;
@@ -262,6 +263,7 @@ namespace RevitConnector.Operations.Receive
                     }
                 }
 
+                StopHeartbeat();
                 SendProgress(100, StageDone);
                 PluginLog.Info($"{nameof(ReceiveOperation)}: completed in {sw.ElapsedMilliseconds}ms, modelId={_modelId}, seqNum={_version}");
 
@@ -285,6 +287,7 @@ namespace RevitConnector.Operations.Receive
             catch (OperationCanceledException)
             {
                 PluginLog.Info($"{nameof(ReceiveOperation)}: cancelled by user");
+                StopHeartbeat();
                 // Cancellation sends percent 0 with status "cancel" and is not rethrown, so the
                 // caller's task completes normally.
                 _hostBridge.SendEvent("receivingProgressChange", JsonConvert.SerializeObject(
@@ -293,6 +296,7 @@ namespace RevitConnector.Operations.Receive
             catch (Exception e)
             {
                 PluginLog.Error($"{nameof(ReceiveOperation)} failed", e);
+                StopHeartbeat();
                 _hostBridge.SendEvent("receivingProgressChange", JsonConvert.SerializeObject(
                     new { payload = new { percent = 0, modelId = _modelId, documentId = _documentId }, status = "failed", message = e.Message }));
                 // Failures are rethrown after the "failed" event, so the caller's await also
@@ -367,7 +371,11 @@ namespace RevitConnector.Operations.Receive
                     // This resends the highest percent reported so far; before any frame the value
                     // is -1, which is clamped to 0. The stage is omitted, so _lastStage stays the
                     // same.
-                    SendProgress(Math.Max(_maxReportedPercent, 0));
+                    lock (_heartbeatLock)
+                    {
+                        heartbeatToken.ThrowIfCancellationRequested();
+                        SendProgress(Math.Max(_maxReportedPercent, 0));
+                    }
                     PluginLog.Info($"{nameof(ReceiveOperation)}: heartbeat, percent={_maxReportedPercent}, stage={_lastStage}, interval={intervalSeconds}s, elapsed={sw.ElapsedMilliseconds / 1000}s");
                 }
             }
@@ -378,6 +386,14 @@ namespace RevitConnector.Operations.Receive
             catch (Exception e)
             {
                 PluginLog.Error($"{nameof(ReceiveOperation)}: heartbeat failed", e);
+            }
+        }
+
+        private void StopHeartbeat()
+        {
+            lock (_heartbeatLock)
+            {
+                _heartbeatCts.Cancel();
             }
         }
 

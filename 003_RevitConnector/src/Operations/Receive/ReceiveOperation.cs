@@ -69,6 +69,7 @@ namespace RevitConnector.Operations.Receive
         /// </summary>
         private bool _payloadLoggedOnce;
         private CancellationTokenSource _heartbeatCts;
+        private readonly object _heartbeatLock = new object();
         /// <summary>
         /// Highest percent passed to SendProgress so far, or -1 before the first call. The
         /// heartbeat resends this value, so a heartbeat never reports less than the last real
@@ -157,8 +158,8 @@ namespace RevitConnector.Operations.Receive
             var sw = System.Diagnostics.Stopwatch.StartNew();
 
             _heartbeatCts = new CancellationTokenSource();
-            // Not awaited: the heartbeat loop runs alongside the receive and stops only when the
-            // finally block cancels _heartbeatCts.
+            // Not awaited: the heartbeat loop runs alongside the receive and stops when
+            // StopHeartbeat cancels _heartbeatCts before the final, cancel or failed frame.
             HeartbeatAsync(sw, _heartbeatCts.Token);
 
             // Tracked across stages so the exception handler knows whether the native call is
@@ -313,6 +314,7 @@ namespace RevitConnector.Operations.Receive
                     }
                 }
 
+                StopHeartbeat();
                 SendProgress(100, StageDone);
 
                 Plugin_PluginLog.Info($"ReceiveOperation: completed in {sw.ElapsedMilliseconds}ms, modelId={_modelId}, seqNum={_version}");
@@ -337,6 +339,7 @@ namespace RevitConnector.Operations.Receive
             catch (OperationCanceledException)
             {
                 Plugin_PluginLog.Info("ReceiveOperation: cancelled by user");
+                StopHeartbeat();
                 // Cancellation is reported with status "cancel" and percent 0, then swallowed, so
                 // ExecuteAsync completes normally for a cancelled receive.
                 _hostBridge.SendEvent("receivingProgressChange", JsonConvert.SerializeObject(new
@@ -349,6 +352,7 @@ namespace RevitConnector.Operations.Receive
             catch (Exception ex)
             {
                 Plugin_PluginLog.Error("ReceiveOperation failed", ex);
+                StopHeartbeat();
                 _hostBridge.SendEvent("receivingProgressChange", JsonConvert.SerializeObject(new
                 {
                     payload = new { percent = 0, modelId = _modelId, documentId = _documentId },
@@ -435,7 +439,11 @@ namespace RevitConnector.Operations.Receive
                     // OperationCanceledException, which is the normal way out of the loop.
                     await Task.Delay(TimeSpan.FromSeconds(intervalSeconds), heartbeatToken);
                     // heartbeat — same percent, don't revert to stale value
-                    SendProgress(Math.Max(_maxReportedPercent, 0));
+                    lock (_heartbeatLock)
+                    {
+                        heartbeatToken.ThrowIfCancellationRequested();
+                        SendProgress(Math.Max(_maxReportedPercent, 0));
+                    }
                     Plugin_PluginLog.Info($"ReceiveOperation: heartbeat, percent={_maxReportedPercent}, stage={_lastStage}, interval={intervalSeconds}s, elapsed={sw.ElapsedMilliseconds / 1000}s");
                 }
             }
@@ -448,6 +456,14 @@ namespace RevitConnector.Operations.Receive
                 // Any other error, for example one raised while sending a frame, is logged and
                 // ends the heartbeat for this run.
                 Plugin_PluginLog.Error("ReceiveOperation: heartbeat failed", ex);
+            }
+        }
+
+        private void StopHeartbeat()
+        {
+            lock (_heartbeatLock)
+            {
+                _heartbeatCts.Cancel();
             }
         }
 
