@@ -958,21 +958,22 @@ namespace RevitConnector.Plugin
                     _docIdentities[key] = newIdentity;
                     _docsWithDiskPath.Add(creationGuid);
                 }
-                // Local writer for the new identity; it catches and logs its own failures.
+                // Local writer for the new identity; failures reach the caller, and the deferred
+                // attempt catches and logs its own.
                 void Persist()
                 {
-                    try
-                    {
-                        MelvavelIdentityStorage.Write(doc, newIdentity);
-                        PluginLog.Info($"ECS_GUID: regenerated after SaveAs: old={oldIdentity}, new={newIdentity}, doc='{doc.Title}'");
-                    }
-                    catch (Exception ex) { PluginLog.Error("ECS_GUID: persist after SaveAs failed", ex); }
+                    MelvavelIdentityStorage.Write(doc, newIdentity);
+                    PluginLog.Info($"ECS_GUID: regenerated after SaveAs: old={oldIdentity}, new={newIdentity}, doc='{doc.Title}'");
                 }
                 try { Persist(); }
                 catch (Exception ex)
                 {
                     PluginLog.Info($"ECS_GUID: direct persist skipped ({ex.GetType().Name}), deferring via RevitAsync");
-                    Common.RevitAsync.Run(Persist);
+                    Common.RevitAsync.Run(() =>
+                    {
+                        try { Persist(); }
+                        catch (Exception deferredEx) { PluginLog.Error("ECS_GUID: persist after SaveAs failed", deferredEx); }
+                    });
                 }
                 var payload = new Dictionary<string, object?>
                 {
@@ -1553,8 +1554,8 @@ namespace RevitConnector.Plugin
         }
 
         /// <summary>
-        /// Records seqNum as a consumed version of modelId. The cache is updated first, then the
-        /// document write and the identity persist run through RevitAsync and are awaited. Empty
+        /// Records seqNum as a consumed version of modelId. The cache update, then the document
+        /// write and the identity persist run through RevitAsync and are awaited. Empty
         /// model ids or sequences, and null or family documents, are skipped. It serves as the
         /// operation's OnBeforeComplete hook and is also called after a successful ExecuteAsync.
         /// </summary>
@@ -1566,15 +1567,15 @@ namespace RevitConnector.Plugin
                 PluginLog.Info($"RecordConsumedVersion skipped: invalid document, modelId={modelId}");
                 return;
             }
-            EnsureBindingCache(doc);
-            MelvavelBindingStorage.MergeVersionsFifo(_consumedCache, modelId, new List<string> { seqNum });
-            PluginLog.Info($"RecordConsumedVersion: consumed[{modelId}]=[{string.Join(",", _consumedCache[modelId])}], committing");
             try
             {
                 await Common.RevitAsync.Run(() =>
                 {
                     try
                     {
+                        EnsureBindingCache(doc);
+                        MelvavelBindingStorage.MergeVersionsFifo(_consumedCache, modelId, new List<string> { seqNum });
+                        PluginLog.Info($"RecordConsumedVersion: consumed[{modelId}]=[{string.Join(",", _consumedCache[modelId])}], committing");
                         if (!MelvavelBindingStorage.ApplyBind(doc, modelId, "CONSUME", new List<string> { seqNum }))
                             PluginLog.Error("RecordConsumedVersion: deferred apply returned false", null);
                         EnsureIdentityPersisted(doc);
