@@ -86,5 +86,11 @@ public class MelvavelTests
         Assert.False(scene.Components[1].Meshes[0].IsClosed);
         Assert.Equal(1, scene.MeshesWithoutMaterial);
         Assert.Equal(new[] { 0, 0, 0, 2.0, 2.0, 1.0 }, scene.BoundingBox!.Select(v => Math.Round(v, 6)));
+        // The walks' callbacks capture the scene; none of them is held once Extract returns.
+        static WeakReference ExtractWeakly(ModelManager m) => new(MelvavelSceneExtractor.Extract(m, 0.001, CancellationToken.None, null));
+        var extracted = ExtractWeakly(manager);
+        GC.Collect();
+        GC.WaitForPendingFinalizers();
+        Assert.False(extracted.IsAlive);
     }
 }

@@ -142,6 +142,7 @@ new ECSModel.IntPtrDel1((ptr) => {
     return callback.Invoke(native);
 }));
     bool ret = ECSModelPINVOKE.BuildingTable_Foreach(swigCPtr, callback_ptr);
+    ECSModel.UnpinDelegate(callback_ptr);
     if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

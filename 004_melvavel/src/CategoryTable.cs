@@ -129,6 +129,7 @@ new ECSModel.IntPtrDel1((ptr) => {
 }));
     // The native walk calls the converted delegate pointer once per entry it visits.
     bool ret = ECSModelPINVOKE.CategoryTable_Foreach(swigCPtr, callback_ptr);
+    ECSModel.UnpinDelegate(callback_ptr);
     if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -128,6 +128,7 @@ public class DrawingTable : IDisposable {
       return callback(element);
     }));
     bool ret = ECSModelPINVOKE.DrawingTable_Foreach(swigCPtr, callbackPtr);
+    ECSModel.UnpinDelegate(callbackPtr);
     if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

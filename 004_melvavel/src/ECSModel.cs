@@ -2,9 +2,10 @@
  * Static entry points into the native library. Each one forwards its arguments to ECSModelPINVOKE
  * and then rethrows any exception the native side queued in SWIGPendingException. Managed
  * callbacks reach native code through PinDelegate, which stores a GCHandle in the shared
- * pinnedDelegates list and returns a function pointer; DrawingTable.Foreach and both progress
- * setters use this path. Results come back in three forms: owning wrappers, strings, or ints cast
- * to enums. The repository calls all take a repository code string as their first argument.
+ * pinnedDelegates list and returns a function pointer; each Foreach frees its entry when the walk
+ * returns, and each progress setter replaces the one from its previous call. Results come back in
+ * three forms: owning wrappers, strings, or ints cast to enums. The repository calls all take a
+ * repository code string as their first argument.
  */
 namespace melvavel {
 using System;
@@ -34,13 +35,43 @@ public class ECSModel {
   /// <summary>
   /// GCHandle.Alloc makes a normal handle, not a pinned one. A delegate needs no pinning, because
   /// the stub from GetFunctionPointerForDelegate stays valid as long as the delegate is alive, and
-  /// the stored handle keeps it alive. Calling Foreach or a progress setter repeatedly adds one
-  /// entry per call.
+  /// the stored handle keeps it alive. Foreach frees its entry through UnpinDelegate once the walk
+  /// returns; a progress setter replaces the entry from its previous call.
   /// </summary>
   public static IntPtr PinDelegate(Delegate d) {
     var gch = GCHandle.Alloc(d);
-    pinnedDelegates.Add(gch);
+    lock (pinnedDelegates) pinnedDelegates.Add(gch);
     return Marshal.GetFunctionPointerForDelegate(d);
+  }
+
+  /// <summary>
+  /// Frees the entry PinDelegate made for the delegate behind functionPointer, once native code
+  /// calls it no more.
+  /// </summary>
+  public static void UnpinDelegate(IntPtr functionPointer) {
+    lock (pinnedDelegates) {
+      var i = pinnedDelegates.FindIndex(h => Marshal.GetFunctionPointerForDelegate((Delegate)h.Target) == functionPointer);
+      if (i < 0) return;
+      pinnedDelegates[i].Free();
+      pinnedDelegates.RemoveAt(i);
+    }
+  }
+
+  private static GCHandle sendProgressHandle;
+  private static GCHandle receiveProgressHandle;
+
+  private static IntPtr PinCallback(Delegate d, out GCHandle gch) {
+    gch = GCHandle.Alloc(d);
+    lock (pinnedDelegates) pinnedDelegates.Add(gch);
+    return Marshal.GetFunctionPointerForDelegate(d);
+  }
+
+  private static void ReplaceCallback(ref GCHandle slot, GCHandle next) {
+    if (slot.IsAllocated) {
+      lock (pinnedDelegates) pinnedDelegates.Remove(slot);
+      slot.Free();
+    }
+    slot = next;
   }
 
   /// <summary>
@@ -453,19 +484,23 @@ public class ECSModel {
   /// <summary>
   /// The Action is captured in a new IntPtrDel2 that pinnedDelegates keeps alive, and native code
   /// then calls it with two ints. A null callback is not checked here; it fails only when native
-  /// code invokes the wrapper. Each call registers one more delegate.
+  /// code invokes the wrapper. Each call replaces the delegate registered by the previous call.
   /// </summary>
   public static void SetSendProgressCallback(Action<int, int> callback) {
-    ECSModelPINVOKE.SetSendProgressCallback(ECSModel.PinDelegate(new IntPtrDel2((int a, int b) => { callback(a, b); })));
+    GCHandle pinned;
+    ECSModelPINVOKE.SetSendProgressCallback(ECSModel.PinCallback(new IntPtrDel2((int a, int b) => { callback(a, b); }), out pinned));
     if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
+    ReplaceCallback(ref sendProgressHandle, pinned);
   }
 
   /// <summary>
   /// Follows the same path as SetSendProgressCallback, with its own entry in pinnedDelegates.
   /// </summary>
   public static void SetReceiveProgressCallback(Action<int, int> callback) {
-    ECSModelPINVOKE.SetReceiveProgressCallback(ECSModel.PinDelegate(new IntPtrDel2((int a, int b) => { callback(a, b); })));
+    GCHandle pinned;
+    ECSModelPINVOKE.SetReceiveProgressCallback(ECSModel.PinCallback(new IntPtrDel2((int a, int b) => { callback(a, b); }), out pinned));
     if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
+    ReplaceCallback(ref receiveProgressHandle, pinned);
   }
 
   /// <summary>

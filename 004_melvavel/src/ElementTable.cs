@@ -129,6 +129,7 @@ public class ElementTable : IDisposable {
       return callback(item);
     }));
     bool ret = ECSModelPINVOKE.ElementTable_Foreach(swigCPtr, callback_ptr);
+    ECSModel.UnpinDelegate(callback_ptr);
     if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

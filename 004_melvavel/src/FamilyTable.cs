@@ -124,6 +124,7 @@ public class FamilyTable : IDisposable {
       return callback(item);
     }));
     bool ret = ECSModelPINVOKE.FamilyTable_Foreach(swigCPtr, callback_ptr);
+    ECSModel.UnpinDelegate(callback_ptr);
     if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -43,7 +43,7 @@ namespace melvavel { public class FamilyTypeTable : System.IDisposable { private
   /// code. The wrappers are not disposed here, so the callback or the finalizer must release each
   /// one.
   /// </summary>
-  public bool Foreach(System.Func<FamilyType, bool> callback) { nint extern_callback = ECSModel.PinDelegate(new ECSModel.IntPtrDel1((nint ptr) => { FamilyType temp_arg0 = new FamilyType(ptr, true); return callback(temp_arg0); })); bool ret = ECSModelPINVOKE.FamilyTypeTable_Foreach(swigCPtr, extern_callback); if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve(); return ret; } 
+  public bool Foreach(System.Func<FamilyType, bool> callback) { nint extern_callback = ECSModel.PinDelegate(new ECSModel.IntPtrDel1((nint ptr) => { FamilyType temp_arg0 = new FamilyType(ptr, true); return callback(temp_arg0); })); bool ret = ECSModelPINVOKE.FamilyTypeTable_Foreach(swigCPtr, extern_callback); ECSModel.UnpinDelegate(extern_callback); if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve(); return ret; } 
 
   /// <summary>
   /// The removed entity comes back as an owning wrapper, or as null on a zero pointer.

@@ -45,7 +45,7 @@ namespace melvavel { public class FileLinkTable : System.IDisposable { private S
   /// as an owning FileLink, and the caller's bool result goes back to native code. The wrappers are
   /// not disposed here, so the callback or the finalizer must release them.
   /// </summary>
-  public bool Foreach(System.Func<FileLink, bool> callback) { nint extern_callback = ECSModel.PinDelegate(new ECSModel.IntPtrDel1((nint ptr) => { FileLink temp_arg0 = new FileLink(ptr, true); return callback(temp_arg0); })); bool ret = ECSModelPINVOKE.FileLinkTable_Foreach(swigCPtr, extern_callback); if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve(); return ret; } 
+  public bool Foreach(System.Func<FileLink, bool> callback) { nint extern_callback = ECSModel.PinDelegate(new ECSModel.IntPtrDel1((nint ptr) => { FileLink temp_arg0 = new FileLink(ptr, true); return callback(temp_arg0); })); bool ret = ECSModelPINVOKE.FileLinkTable_Foreach(swigCPtr, extern_callback); ECSModel.UnpinDelegate(extern_callback); if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve(); return ret; } 
 
   /// <summary>
   /// Returns the removed entity as an owning wrapper, or null on a zero pointer.

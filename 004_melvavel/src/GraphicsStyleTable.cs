@@ -127,6 +127,7 @@ public class GraphicsStyleTable : global::System.IDisposable {
                                                           }));
     // The method returns whatever the native Foreach reports.
     bool ret = ECSModelPINVOKE.GraphicsStyleTable_Foreach(swigCPtr, ptrCb);
+    ECSModel.UnpinDelegate(ptrCb);
     if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

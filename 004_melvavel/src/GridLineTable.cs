@@ -121,6 +121,7 @@ public class GridLineTable : global::System.IDisposable {
     // The bool result comes straight from native code; the managed side does not combine the
     // callback results.
     bool ret = ECSModelPINVOKE.GridLineTable_Foreach(swigCPtr, callbackPtr);
+    ECSModel.UnpinDelegate(callbackPtr);
     if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -81,6 +81,7 @@ public class GroupNode : Node {
     ));
     
     bool ret = ECSModelPINVOKE.GroupNode_Foreach(swigCPtr, callbackPtr);
+    ECSModel.UnpinDelegate(callbackPtr);
     if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

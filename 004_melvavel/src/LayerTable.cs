@@ -127,6 +127,7 @@ public class LayerTable : IDisposable {
       return callback(entity);
     }));
     bool ret = ECSModelPINVOKE.LayerTable_Foreach(swigCPtr, functionPointer);
+    ECSModel.UnpinDelegate(functionPointer);
     if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -137,6 +137,7 @@ public class MEPSystemTable : IDisposable {
 			return callback(system);
 		}));
 		bool ret = ECSModelPINVOKE.MEPSystemTable_Foreach(swigCPtr, callbackPtr);
+		ECSModel.UnpinDelegate(callbackPtr);
 		// A parked error is checked only after the whole native iteration has returned.
 		if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
 		return ret;

@@ -128,6 +128,7 @@ public class MaterialTable : IDisposable {
         return callback(wrapped_entity);
       }));
     bool ret = ECSModelPINVOKE.MaterialTable_Foreach(swigCPtr, wrapperPtr);
+    ECSModel.UnpinDelegate(wrapperPtr);
     if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

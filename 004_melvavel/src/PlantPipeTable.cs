@@ -139,6 +139,7 @@ public class PlantPipeTable : IDisposable {
       } )
     );
     bool ret = ECSModelPINVOKE.PlantPipeTable_Foreach(swigCPtr, callback_pointer);
+    ECSModel.UnpinDelegate(callback_pointer);
     if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

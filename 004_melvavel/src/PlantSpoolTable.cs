@@ -134,6 +134,7 @@ public class PlantSpoolTable : IDisposable {
       } )
     );
     bool ret = ECSModelPINVOKE.PlantSpoolTable_Foreach(swigCPtr, callback_pointer);
+    ECSModel.UnpinDelegate(callback_pointer);
     if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

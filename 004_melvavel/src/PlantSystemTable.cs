@@ -132,6 +132,7 @@ public class PlantSystemTable : IDisposable {
     // throughout the call.
     System.IntPtr callback_function_pointer = melvavel.ECSModel.PinDelegate(callback_delegate);
     bool ret = ECSModelPINVOKE.PlantSystemTable_Foreach(swigCPtr, callback_function_pointer);
+    ECSModel.UnpinDelegate(callback_function_pointer);
     if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

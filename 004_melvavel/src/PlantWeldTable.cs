@@ -128,6 +128,7 @@ public class PlantWeldTable : IDisposable {
       return callback.Invoke(entity);
     }));
     bool ret = ECSModelPINVOKE.PlantWeldTable_Foreach(swigCPtr, funcPtr1);
+    ECSModel.UnpinDelegate(funcPtr1);
     if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -118,6 +118,7 @@ public class PropGroup : IDisposable {
       return callback(arg0);
     }));
     bool ret = ECSModelPINVOKE.PropGroup_Foreach(swigCPtr, serviceDel);
+    ECSModel.UnpinDelegate(serviceDel);
     if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

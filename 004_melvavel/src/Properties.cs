@@ -110,6 +110,7 @@ public class Properties : IDisposable {
       return callback.Invoke(prop);
     }));
     bool ret = ECSModelPINVOKE.Properties_Foreach(swigCPtr, funcPtr1);
+    ECSModel.UnpinDelegate(funcPtr1);
     if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -129,6 +129,7 @@ namespace melvavel {
 			return callback(x0);
 		}));
             bool ret = ECSModelPINVOKE.SpaceTable_Foreach(swigCPtr, callback_pd);
+            ECSModel.UnpinDelegate(callback_pd);
             if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
             return ret;
         }

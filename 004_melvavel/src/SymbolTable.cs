@@ -160,6 +160,7 @@ public class SymbolTable : IDisposable {
     }));
 
     bool ret = ECSModelPINVOKE.SymbolTable_Foreach(swigCPtr, cb_delegate);
+    ECSModel.UnpinDelegate(cb_delegate);
     if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

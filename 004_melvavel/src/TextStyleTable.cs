@@ -135,6 +135,7 @@ public class TextStyleTable : IDisposable {
           TextStyle data = new TextStyle(ptr, true);
           return callback(data); }));
       bool ret = ECSModelPINVOKE.TextStyleTable_Foreach(swigCPtr, ptrToFunc);
+      ECSModel.UnpinDelegate(ptrToFunc);
       if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
       return ret;
 }

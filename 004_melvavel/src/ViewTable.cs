@@ -133,6 +133,7 @@ public class ViewTable : IDisposable {
  } ));
 
     bool ret = ECSModelPINVOKE.ViewTable_Foreach(swigCPtr, callback_);
+    ECSModel.UnpinDelegate(callback_);
     if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -135,6 +135,7 @@ public class ViewportTable : IDisposable {
 
     // The native walk's own bool is returned unchanged.
     bool ret = ECSModelPINVOKE.ViewportTable_Foreach(swigCPtr, callback_);
+    ECSModel.UnpinDelegate(callback_);
     if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
