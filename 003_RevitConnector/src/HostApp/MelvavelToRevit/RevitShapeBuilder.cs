@@ -4,7 +4,7 @@ using System.IO;
 using System.Text;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.Exceptions;
-using Plugin_PluginLog = RevitConnector.Plugin.PluginLog;
+using PluginLog = RevitConnector.Plugin.PluginLog;
 
 namespace RevitConnector.HostApp.MelvavelToRevit
 {
@@ -213,7 +213,7 @@ namespace RevitConnector.HostApp.MelvavelToRevit
                 }
                 catch (Exception ex)
                 {
-                    Plugin_PluginLog.Info("RevitShapeBuilder: set property '" + prop.Group + "." + prop.Name + "' failed (" + ex.Message + ")");
+                    PluginLog.Info("RevitShapeBuilder: set property '" + prop.Group + "." + prop.Name + "' failed (" + ex.Message + ")");
                 }
             }
         }
@@ -267,7 +267,7 @@ namespace RevitConnector.HostApp.MelvavelToRevit
             }
             catch (Exception ex)
             {
-                Plugin_PluginLog.Error("RevitShapeBuilder: create property parameter '" + paramName + "' failed", ex);
+                PluginLog.Error("RevitShapeBuilder: create property parameter '" + paramName + "' failed", ex);
                 result = null;
             }
 
@@ -291,14 +291,14 @@ namespace RevitConnector.HostApp.MelvavelToRevit
                 {
                     Directory.CreateDirectory(Path.GetDirectoryName(SharedParamsFilePath));
                     File.WriteAllText(SharedParamsFilePath, SharedParamsSkeleton, new UTF8Encoding(false));
-                    Plugin_PluginLog.Info("RevitShapeBuilder: shared parameter file created: " + SharedParamsFilePath);
+                    PluginLog.Info("RevitShapeBuilder: shared parameter file created: " + SharedParamsFilePath);
                 }
 
                 app.SharedParametersFilename = SharedParamsFilePath;
                 var defFile = app.OpenSharedParameterFile();
                 if (defFile == null)
                 {
-                    Plugin_PluginLog.Info("RevitShapeBuilder: open shared parameter file failed (skeleton format issue?)");
+                    PluginLog.Info("RevitShapeBuilder: open shared parameter file failed (skeleton format issue?)");
                     return null;
                 }
 
@@ -364,7 +364,7 @@ namespace RevitConnector.HostApp.MelvavelToRevit
                             var alt = RunTessellatedBuild(TessellatedShapeBuilderTarget.Mesh, part, v, t, materialId);
                             if (alt != null && alt.GetBuildResult().AreObjectsAvailable)
                             {
-                                Plugin_PluginLog.Info("RevitShapeBuilder: sheet fallback to mesh, part tris=" + (t.Length / 3));
+                                PluginLog.Info("RevitShapeBuilder: sheet fallback to mesh, part tris=" + (t.Length / 3));
                                 objects = alt.GetBuildResult().GetGeometricalObjects();
                             }
                         }

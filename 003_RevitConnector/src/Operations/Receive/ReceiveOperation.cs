@@ -20,7 +20,7 @@ using RevitConnector.HostApp.MelvavelToRevit;
 using Newtonsoft.Json;
 using RevitConnector.Bridge;
 using RevitConnector.Common;
-using Plugin_PluginLog = RevitConnector.Plugin.PluginLog;
+using PluginLog = RevitConnector.Plugin.PluginLog;
 
 namespace RevitConnector.Operations.Receive
 {
@@ -134,7 +134,7 @@ namespace RevitConnector.Operations.Receive
             // Incremented before any work and decremented in finally, so IsAnyReceiving stays true
             // for the whole run, including runs that fail.
             Interlocked.Increment(ref _activeCount);
-            Plugin_PluginLog.Info($"ReceiveOperation: receive start, activeCount={Volatile.Read(ref _activeCount)}, modelId={_modelId}, seqNum={_version}");
+            PluginLog.Info($"ReceiveOperation: receive start, activeCount={Volatile.Read(ref _activeCount)}, modelId={_modelId}, seqNum={_version}");
             // Registered for the duration of the receive; the finally block unregisters it even
             // when ExecuteCoreAsync throws.
             MelvavelBindingStorage.RegisterInFlight(_modelId);
@@ -171,7 +171,7 @@ namespace RevitConnector.Operations.Receive
                 // Stage 1: Receive model via MELVAVEL SDK (native download + parse)
                 SendProgress(0, StageDownload);
 
-                Plugin_PluginLog.Info($"ReceiveOperation: configuring SDK, modelId={_modelId}, seqNum={_version}, productCode={_productCode}");
+                PluginLog.Info($"ReceiveOperation: configuring SDK, modelId={_modelId}, seqNum={_version}, productCode={_productCode}");
 
                 _modelManager = new melvavel.ModelManager();
                 var options = _modelManager.GetOptions();
@@ -188,11 +188,11 @@ namespace RevitConnector.Operations.Receive
                 receiveOption.commitSeqNum = seqNum;
                 options.SetReceiveOption(receiveOption);
 
-                Plugin_PluginLog.Info($"ReceiveOperation: options set, seqNum={seqNum}");
+                PluginLog.Info($"ReceiveOperation: options set, seqNum={seqNum}");
 
                 // Run SDK download + parse OFF the Revit API thread.
                 // SDK Load() blocks for the entire download + parse — would freeze the Revit UI.
-                Plugin_PluginLog.Info($"ReceiveOperation: Load started (download + parse), modelId={_modelId}, seqNum={seqNum}");
+                PluginLog.Info($"ReceiveOperation: Load started (download + parse), modelId={_modelId}, seqNum={seqNum}");
 
                 // The token only stops the task from starting. Once Load is running it cannot be
                 // interrupted, which is why loadTask is kept for the cleanup in finally.
@@ -225,7 +225,7 @@ namespace RevitConnector.Operations.Receive
                     throw new Exception($"模型加载失败: errorCode={loadResult.errorCode}, modelId={_modelId}, seqNum={seqNum}");
                 }
 
-                Plugin_PluginLog.Info($"ReceiveOperation: Load completed in {sw.ElapsedMilliseconds}ms, modelId={_modelId}, seqNum={seqNum}, versionNum={loadResult.versionNum}, receivedCount={loadResult.receivedCount}");
+                PluginLog.Info($"ReceiveOperation: Load completed in {sw.ElapsedMilliseconds}ms, modelId={_modelId}, seqNum={seqNum}, versionNum={loadResult.versionNum}, receivedCount={loadResult.receivedCount}");
 
                 // After SDK Load: download + parse done.
                 SendProgress(15, StageDownload);
@@ -281,7 +281,7 @@ namespace RevitConnector.Operations.Receive
                     SendProgress(25 + (int)(done * 70.0 / total), subStage);
                 }, token);
 
-                Plugin_PluginLog.Info($"ReceiveOperation: import done, components={importResult.Components}, directShapes={importResult.DirectShapes}, failed={importResult.Failed}, group='{importResult.GroupName}'");
+                PluginLog.Info($"ReceiveOperation: import done, components={importResult.Components}, directShapes={importResult.DirectShapes}, failed={importResult.Failed}, group='{importResult.GroupName}'");
 
                 // An import that produced zero components is treated as a failure, so the failed
                 // event is sent instead of success.
@@ -309,7 +309,7 @@ namespace RevitConnector.Operations.Receive
                     }
                     catch (Exception persistEx)
                     {
-                        Plugin_PluginLog.Error("ReceiveOperation: OnBeforeComplete failed", persistEx);
+                        PluginLog.Error("ReceiveOperation: OnBeforeComplete failed", persistEx);
                         // Don't fail the whole receive — the data is already in the model.
                     }
                 }
@@ -317,7 +317,7 @@ namespace RevitConnector.Operations.Receive
                 StopHeartbeat();
                 SendProgress(100, StageDone);
 
-                Plugin_PluginLog.Info($"ReceiveOperation: completed in {sw.ElapsedMilliseconds}ms, modelId={_modelId}, seqNum={_version}");
+                PluginLog.Info($"ReceiveOperation: completed in {sw.ElapsedMilliseconds}ms, modelId={_modelId}, seqNum={_version}");
 
                 // Surface degenerate-mesh skips to the user in a dialog.
                 if (importResult.SkippedDegenerateMeshes > 0)
@@ -332,13 +332,13 @@ namespace RevitConnector.Operations.Receive
                     }
                     catch (Exception dlgEx)
                     {
-                        Plugin_PluginLog.Error("ReceiveOperation: show degenerate-mesh warning failed", dlgEx);
+                        PluginLog.Error("ReceiveOperation: show degenerate-mesh warning failed", dlgEx);
                     }
                 }
             }
             catch (OperationCanceledException)
             {
-                Plugin_PluginLog.Info("ReceiveOperation: cancelled by user");
+                PluginLog.Info("ReceiveOperation: cancelled by user");
                 StopHeartbeat();
                 // Cancellation is reported with status "cancel" and percent 0, then swallowed, so
                 // ExecuteAsync completes normally for a cancelled receive.
@@ -351,7 +351,7 @@ namespace RevitConnector.Operations.Receive
             }
             catch (Exception ex)
             {
-                Plugin_PluginLog.Error("ReceiveOperation failed", ex);
+                PluginLog.Error("ReceiveOperation failed", ex);
                 StopHeartbeat();
                 _hostBridge.SendEvent("receivingProgressChange", JsonConvert.SerializeObject(new
                 {
@@ -385,7 +385,7 @@ namespace RevitConnector.Operations.Receive
             // the task finally completes.
             if (loadTask != null && !loadTask.IsCompleted)
             {
-                Plugin_PluginLog.Info("ReceiveOperation: ModelManager parked (native Load still running), dispose deferred");
+                PluginLog.Info("ReceiveOperation: ModelManager parked (native Load still running), dispose deferred");
                 // The static list keeps the parked manager referenced until the continuation
                 // disposes it.
                 lock (_orphanManagers) { _orphanManagers.Add(mgr); }
@@ -411,11 +411,11 @@ namespace RevitConnector.Operations.Receive
             try
             {
                 mgr.Dispose();
-                Plugin_PluginLog.Info("ReceiveOperation: ModelManager disposed");
+                PluginLog.Info("ReceiveOperation: ModelManager disposed");
             }
             catch (Exception ex)
             {
-                Plugin_PluginLog.Error("ReceiveOperation: ModelManager dispose failed", ex);
+                PluginLog.Error("ReceiveOperation: ModelManager dispose failed", ex);
             }
         }
 
@@ -444,7 +444,7 @@ namespace RevitConnector.Operations.Receive
                         heartbeatToken.ThrowIfCancellationRequested();
                         SendProgress(Math.Max(_maxReportedPercent, 0));
                     }
-                    Plugin_PluginLog.Info($"ReceiveOperation: heartbeat, percent={_maxReportedPercent}, stage={_lastStage}, interval={intervalSeconds}s, elapsed={sw.ElapsedMilliseconds / 1000}s");
+                    PluginLog.Info($"ReceiveOperation: heartbeat, percent={_maxReportedPercent}, stage={_lastStage}, interval={intervalSeconds}s, elapsed={sw.ElapsedMilliseconds / 1000}s");
                 }
             }
             catch (OperationCanceledException)
@@ -455,7 +455,7 @@ namespace RevitConnector.Operations.Receive
             {
                 // Any other error, for example one raised while sending a frame, is logged and
                 // ends the heartbeat for this run.
-                Plugin_PluginLog.Error("ReceiveOperation: heartbeat failed", ex);
+                PluginLog.Error("ReceiveOperation: heartbeat failed", ex);
             }
         }
 
@@ -498,7 +498,7 @@ namespace RevitConnector.Operations.Receive
             if (!_payloadLoggedOnce)
             {
                 _payloadLoggedOnce = true;
-                RevitConnector.Plugin.PluginLog.Info(
+                PluginLog.Info(
                     "ReceiveOperation: progress payload (first frame): " + json);
             }
             // Progress frames go through the bridge's SendProgress, while the cancel and failed
