@@ -222,9 +222,9 @@ namespace RevitConnector.Operations.Receive
                         string stage;
                         // The stage text depends only on which fixed threshold done has reached,
                         // while the percent below uses the ratio done/total.
-                        if (done >= 92900) stage = "正在写入接收记录";
-                        else if (done >= 78600) stage = "正在重建模型组";
-                        else if (done >= 64286) stage = "正在替换旧模型组";
+                        if (done >= MelvavelRevitImporter.FinishGroupGroupedScale) stage = "正在写入接收记录";
+                        else if (done >= MelvavelRevitImporter.FinishGroupReplacedScale) stage = "正在重建模型组";
+                        else if (done >= MelvavelRevitImporter.FinishGroupStartScale) stage = "正在替换旧模型组";
                         else stage = StageBuild;
                         // This maps done/total onto 25–95. For example, done equal to half of
                         // total gives 25 + 35 = 60, and done equal to total gives 95.

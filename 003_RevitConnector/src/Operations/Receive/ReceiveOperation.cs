@@ -271,9 +271,9 @@ namespace RevitConnector.Operations.Receive
                     // The sub-stage text is chosen by comparing the raw done value with fixed
                     // thresholds, independent of total.
                     string subStage =
-                        done >= 92900 ? "正在写入接收记录" :
-                        done >= 78600 ? "正在重建模型组" :
-                        done >= 64286 ? "正在替换旧模型组" :
+                        done >= MelvavelRevitImporter.FinishGroupGroupedScale ? "正在写入接收记录" :
+                        done >= MelvavelRevitImporter.FinishGroupReplacedScale ? "正在重建模型组" :
+                        done >= MelvavelRevitImporter.FinishGroupStartScale ? "正在替换旧模型组" :
                                         StageBuild;
                     // Maps import progress onto 25–95: done 50 of total 100 gives 25 + 35 = 60.
                     // Unlike stage 2, there is no guard here against resending the same or a lower
