@@ -651,15 +651,15 @@ namespace RevitConnector.HostApp.MelvavelToRevit
             {
                 // The group is fetched again by id, since the instance used above belongs to the
                 // transaction that has just ended.
-                var newGroup2 = _doc.GetElement(newGroupId);
-                if (newGroup2 != null)
+                var committedGroup = _doc.GetElement(newGroupId);
+                if (committedGroup != null)
                 {
                     // Each record step has its own try, so one failing step does not stop the
                     // rest, and all of them commit together.
-                    using (var tx3 = new TransactionManager(_doc, transactionName))
+                    using (var recordTx = new TransactionManager(_doc, transactionName))
                     {
-                        var sw3 = Stopwatch.StartNew();
-                        var newGroupTyped = (Group)newGroup2;
+                        var recordSw = Stopwatch.StartNew();
+                        var newGroupTyped = (Group)committedGroup;
                         try
                         {
                             MelvavelReceiveStorage.Write(newGroupTyped, _options.RepoCode, groupTypeName, _options.SeqNum);
@@ -692,10 +692,10 @@ namespace RevitConnector.HostApp.MelvavelToRevit
                         {
                             PluginLog.Error("MelvavelRevitImporter: registry prune failed", ex);
                         }
-                        if (tx3.Commit() != TransactionStatus.Committed)
+                        if (recordTx.Commit() != TransactionStatus.Committed)
                             PluginLog.Info("MelvavelRevitImporter: record transaction rolled back (group kept, records missing)");
-                        sw3.Stop();
-                        PluginLog.Info($"MelvavelRevitImporter: finish tx3 (records) {sw3.ElapsedMilliseconds}ms");
+                        recordSw.Stop();
+                        PluginLog.Info($"MelvavelRevitImporter: finish tx3 (records) {recordSw.ElapsedMilliseconds}ms");
                     }
 
                     // Done is reported only when a group exists after the swap commit.

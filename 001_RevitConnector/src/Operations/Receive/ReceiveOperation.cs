@@ -182,7 +182,7 @@ namespace RevitConnector.Operations.Receive
                 // 下载完成，进度推到 15。
                 SendProgress(15, StageDownload);
 
-                var options2 = new MelvavelImportOptions
+                var importOptions = new MelvavelImportOptions
                 {
                     RepoCode = _modelId,
                     SeqNum = seqNum.ToString(),
@@ -191,7 +191,7 @@ namespace RevitConnector.Operations.Receive
                 };
 
                 // 由导入器准备场景数据，再写入 Revit 构件。
-                var importer = new MelvavelRevitImporter(_uiApp, options2);
+                var importer = new MelvavelRevitImporter(_uiApp, importOptions);
                 const int stage2Reach = 25;
                 int stage2Sent = 15;
                 var scene = await importer.PrepareAsync(_modelManager, (done, extractTotal) =>

@@ -86,11 +86,11 @@ namespace RevitConnector.HostApp.MelvavelToRevit
             var existing = new Dictionary<string, Material>(StringComparer.OrdinalIgnoreCase);
             // When document names differ only by case, the first material enumerated wins for that
             // name.
-            foreach (var m2 in new FilteredElementCollector(_doc).OfClass(typeof(Material)).Cast<Material>())
+            foreach (var documentMaterial in new FilteredElementCollector(_doc).OfClass(typeof(Material)).Cast<Material>())
             {
-                if (!existing.ContainsKey(m2.Name))
+                if (!existing.ContainsKey(documentMaterial.Name))
                 {
-                    existing[m2.Name] = m2;
+                    existing[documentMaterial.Name] = documentMaterial;
                 }
             }
 
