@@ -237,7 +237,7 @@ namespace RevitConnector.HostApp.MelvavelToRevit
                         // Only 3D, plan and section views are used for hiding; any other active
                         // view type leaves _hideView null.
                         _hideView = activeView is View3D || activeView is ViewPlan || activeView is ViewSection ? activeView : null;
-                        PluginLog.Info($"MelvavelRevitImporter: import view captured ({((object)_hideView)?.GetType().Name ?? "not a model view, fallback to visible import"})");
+                        PluginLog.Info($"MelvavelRevitImporter: import view captured ({_hideView?.GetType().Name ?? "not a model view, fallback to visible import"})");
                     }
                     catch (Exception ex)
                     {
@@ -632,7 +632,7 @@ namespace RevitConnector.HostApp.MelvavelToRevit
                 }
                 PluginLog.Info($"MelvavelRevitImporter: finish swap tx (group+replace+unhide) grouped={newGroupId != null}, group={groupSw.ElapsedMilliseconds}ms, total={sw.ElapsedMilliseconds}ms");
             }
-            finally { ((IDisposable)tx)?.Dispose(); }
+            finally { tx.Dispose(); }
 
             // The rolled-back swap also undid the unhide, so the committed shapes are shown again
             // in their own transaction.
