@@ -57,22 +57,8 @@ public class ECSModel {
     }
   }
 
-  private static GCHandle sendProgressHandle;
-  private static GCHandle receiveProgressHandle;
-
-  private static IntPtr PinCallback(Delegate d, out GCHandle gch) {
-    gch = GCHandle.Alloc(d);
-    lock (pinnedDelegates) pinnedDelegates.Add(gch);
-    return Marshal.GetFunctionPointerForDelegate(d);
-  }
-
-  private static void ReplaceCallback(ref GCHandle slot, GCHandle next) {
-    if (slot.IsAllocated) {
-      lock (pinnedDelegates) pinnedDelegates.Remove(slot);
-      slot.Free();
-    }
-    slot = next;
-  }
+  private static IntPtr sendProgressCallback;
+  private static IntPtr receiveProgressCallback;
 
   /// <summary>
   /// The message goes to the native logger as given; a native failure surfaces here as the
@@ -487,20 +473,22 @@ public class ECSModel {
   /// code invokes the wrapper. Each call replaces the delegate registered by the previous call.
   /// </summary>
   public static void SetSendProgressCallback(Action<int, int> callback) {
-    GCHandle pinned;
-    ECSModelPINVOKE.SetSendProgressCallback(ECSModel.PinCallback(new IntPtrDel2((int a, int b) => { callback(a, b); }), out pinned));
+    var pinned = ECSModel.PinDelegate(new IntPtrDel2((int a, int b) => { callback(a, b); }));
+    ECSModelPINVOKE.SetSendProgressCallback(pinned);
     if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
-    ReplaceCallback(ref sendProgressHandle, pinned);
+    UnpinDelegate(sendProgressCallback);
+    sendProgressCallback = pinned;
   }
 
   /// <summary>
   /// Follows the same path as SetSendProgressCallback, with its own entry in pinnedDelegates.
   /// </summary>
   public static void SetReceiveProgressCallback(Action<int, int> callback) {
-    GCHandle pinned;
-    ECSModelPINVOKE.SetReceiveProgressCallback(ECSModel.PinCallback(new IntPtrDel2((int a, int b) => { callback(a, b); }), out pinned));
+    var pinned = ECSModel.PinDelegate(new IntPtrDel2((int a, int b) => { callback(a, b); }));
+    ECSModelPINVOKE.SetReceiveProgressCallback(pinned);
     if (ECSModelPINVOKE.SWIGPendingException.Pending) throw ECSModelPINVOKE.SWIGPendingException.Retrieve();
-    ReplaceCallback(ref receiveProgressHandle, pinned);
+    UnpinDelegate(receiveProgressCallback);
+    receiveProgressCallback = pinned;
   }
 
   /// <summary>
