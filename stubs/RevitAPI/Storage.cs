@@ -121,7 +121,7 @@ namespace Autodesk.Revit.DB
 
     public class InstanceBinding : ElementBinding { }
 
-    /// <summary>The project parameters bound in a document; its iterator walks definitions (Key) with their bindings.</summary>
+    /// <summary>The project parameters bound in a document; its iterator walks their definitions (Key).</summary>
     public class BindingMap
     {
         private readonly Dictionary<string, (Definition def, Binding binding)> _items = new Dictionary<string, (Definition, Binding)>();
@@ -137,19 +137,19 @@ namespace Autodesk.Revit.DB
 
         public bool Contains(Definition key) => _items.ContainsKey(key.Name);
 
-        public DefinitionBindingMapIterator ForwardIterator() => new DefinitionBindingMapIterator(_items.Values.ToList());
+        public DefinitionBindingMapIterator ForwardIterator() => new DefinitionBindingMapIterator(_items.Values.Select(v => v.def).ToList());
     }
 
     public class DefinitionBindingMapIterator
     {
-        private readonly List<(Definition def, Binding binding)> _items;
+        private readonly List<Definition> _definitions;
         private int _index = -1;
 
-        internal DefinitionBindingMapIterator(List<(Definition def, Binding binding)> items) { _items = items; }
+        internal DefinitionBindingMapIterator(List<Definition> definitions) { _definitions = definitions; }
 
-        public Definition Key => _items[_index].def;
+        public Definition Key => _definitions[_index];
 
-        public bool MoveNext() => ++_index < _items.Count;
+        public bool MoveNext() => ++_index < _definitions.Count;
     }
 
     public class SharedParameterElement : Element
